@@ -5,6 +5,7 @@ using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.Data.SQLite;
 using System.IO;
+using VocabularyGamer.lng;
 
 namespace VocabularyGamer
 {

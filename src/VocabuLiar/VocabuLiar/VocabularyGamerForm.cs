@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using VocabularyGamer.lng;
 
 namespace VocabularyGamer
 {
@@ -105,6 +106,7 @@ namespace VocabularyGamer
             BtnLngRefresh_Click(this, null);
             for (int i = 0; i < LBLanguages.Items.Count; i++) // change language
             {
+              LBLanguages.SelectedIndex = i;
               LBLanguages_SelectedIndexChanged(this, null);
               for (int j = 0; j < LVUnits.Items.Count; j++) // change unit
               {

@@ -56,9 +56,9 @@ namespace VocabularyGamer
                     new Point(Convert.ToInt32(nodeListGroups[0].ChildNodes[i].ChildNodes[4].InnerText),
                         Convert.ToInt32(nodeListGroups[0].ChildNodes[i].ChildNodes[5].InnerText)));
                 Items.Add(item);
-                if (File.Exists(".\\Data\\" + nodeListGroups[0].ChildNodes[i].ChildNodes[1].InnerText))
+                if (File.Exists("./Data/" + nodeListGroups[0].ChildNodes[i].ChildNodes[1].InnerText))
                 {
-                    ItemImages.Add(Image.FromFile(".\\Data\\" + nodeListGroups[0].ChildNodes[i].ChildNodes[1].InnerText, true));
+                    ItemImages.Add(Image.FromFile("./Data/" + nodeListGroups[0].ChildNodes[i].ChildNodes[1].InnerText, true));
                 }
                 else
                 {

@@ -8,6 +8,7 @@ using VocabularyGamer.Properties;
 using System.Globalization;
 using System.ComponentModel;
 using System.Reflection;
+using VocabularyGamer.lng;
 
 namespace VocabularyGamer
 {
@@ -155,7 +156,7 @@ namespace VocabularyGamer
             if (LVShopGroups.SelectedIndices[0] == 0)
             {
                 HouseSerializer serializer = new HouseSerializer();
-                currentHouse = serializer.LoadHouseFromFile(".\\Data\\Houses\\" + 
+                currentHouse = serializer.LoadHouseFromFile("./Data/Houses/" + 
                     LVShopItems.Items[LVShopItems.SelectedIndices[0]].ToolTipText);
             }
             PbHouse.Invalidate();
@@ -234,7 +235,7 @@ namespace VocabularyGamer
             if (LVMyHouses.SelectedIndices.Count == 0)
                 return;
             HouseSerializer serializer = new HouseSerializer();
-            currentHouse = serializer.LoadHouseFromFile(".\\Data\\Houses\\" + LVMyHouses.Items[LVMyHouses.SelectedIndices[0]].Text + ".house");
+            currentHouse = serializer.LoadHouseFromFile("./Data/Houses/" + LVMyHouses.Items[LVMyHouses.SelectedIndices[0]].Text + ".house");
             PbHouse.Invalidate();
         }
         private void BtnCheckUpdate_Click(object sender, EventArgs e)

@@ -8,13 +8,13 @@ using System.Diagnostics;
 using System.Media;
 using System.Resources;
 using System.IO;
+using VocabularyGamer.lng;
 
 namespace VocabularyGamer
 {
     /// <summary> Main Form. </summary>
     public partial class VocabularyGamerForm : Form
     {
-        private System.ComponentModel.IContainer components = null;
         /// <summary> Instance of FormHelp. </summary>
         private FormHelp formHelp = new FormHelp();
         /// <summary> Determines Admin rules. </summary>
@@ -46,7 +46,7 @@ namespace VocabularyGamer
             bolAsking = false;
             CBGUILng.SelectedIndex = Properties.Settings.Default.Language;
             splitContainer1.Height += 50;
-            PbHouse.BackgroundImage = Image.FromFile(@".\Data\background.png");
+            PbHouse.BackgroundImage = Image.FromFile(@"./Data/background.png");
             switch (CBGUILng.SelectedIndex)
             {
                 case 0: shop = new Shop(""); break;

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.SQLite;
+using VocabularyGamer.lng;
 
 namespace VocabularyGamer
 {
@@ -390,7 +391,7 @@ namespace VocabularyGamer
         private void BtnSaveHouseToFile_Click(object sender, EventArgs e)
         {
             HouseSerializer hs = new HouseSerializer();
-            hs.SaveHouseToFile(@".\Data\Houses\" + TBNewHouseName.Text + ".house", currentHouse);
+            hs.SaveHouseToFile(@"./Data/Houses/" + TBNewHouseName.Text + ".house", currentHouse);
         }
         
 
@@ -458,7 +459,7 @@ namespace VocabularyGamer
         private void SaveHouse()
         {
             HouseSerializer hs = new HouseSerializer();
-            hs.SaveHouseToFile(@".\Data\Houses\" + currentHouse.Name + ".house", currentHouse);
+            hs.SaveHouseToFile(@"./Data/Houses/" + currentHouse.Name + ".house", currentHouse);
         }
 
         #region Buying Items
