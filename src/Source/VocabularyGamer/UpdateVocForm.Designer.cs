@@ -49,6 +49,8 @@ namespace VocabularyGamer
             this.CBSpecialCharactersH.FormattingEnabled = true;
             resources.ApplyResources(this.CBSpecialCharactersH, "CBSpecialCharactersH");
             this.CBSpecialCharactersH.Name = "CBSpecialCharactersH";
+            this.CBSpecialCharactersH.DropDown += new System.EventHandler(this.CBSpecialCharactersH_DropDown);
+            this.CBSpecialCharactersH.SelectedIndexChanged += new System.EventHandler(this.CBSpecialCharactersH_SelectedIndexChanged);
             // 
             // CBSpecialCharactersT3
             // 
@@ -56,6 +58,8 @@ namespace VocabularyGamer
             this.CBSpecialCharactersT3.FormattingEnabled = true;
             resources.ApplyResources(this.CBSpecialCharactersT3, "CBSpecialCharactersT3");
             this.CBSpecialCharactersT3.Name = "CBSpecialCharactersT3";
+            this.CBSpecialCharactersT3.DropDown += new System.EventHandler(this.CBSpecialCharactersT3_DropDown);
+            this.CBSpecialCharactersT3.SelectedIndexChanged += new System.EventHandler(this.CBSpecialCharactersT3_SelectedIndexChanged);
             // 
             // CBSpecialCharactersT2
             // 
@@ -63,6 +67,8 @@ namespace VocabularyGamer
             this.CBSpecialCharactersT2.FormattingEnabled = true;
             resources.ApplyResources(this.CBSpecialCharactersT2, "CBSpecialCharactersT2");
             this.CBSpecialCharactersT2.Name = "CBSpecialCharactersT2";
+            this.CBSpecialCharactersT2.DropDown += new System.EventHandler(this.CBSpecialCharactersT2_DropDown);
+            this.CBSpecialCharactersT2.SelectedIndexChanged += new System.EventHandler(this.CBSpecialCharactersT2_SelectedIndexChanged);
             // 
             // CBSpecialCharactersT1
             // 
@@ -70,6 +76,8 @@ namespace VocabularyGamer
             this.CBSpecialCharactersT1.FormattingEnabled = true;
             resources.ApplyResources(this.CBSpecialCharactersT1, "CBSpecialCharactersT1");
             this.CBSpecialCharactersT1.Name = "CBSpecialCharactersT1";
+            this.CBSpecialCharactersT1.DropDown += new System.EventHandler(this.CBSpecialCharactersT1_DropDown);
+            this.CBSpecialCharactersT1.SelectedIndexChanged += new System.EventHandler(this.CBSpecialCharactersT1_SelectedIndexChanged);
             // 
             // CBSpecialCharactersW3
             // 
@@ -77,6 +85,8 @@ namespace VocabularyGamer
             this.CBSpecialCharactersW3.FormattingEnabled = true;
             resources.ApplyResources(this.CBSpecialCharactersW3, "CBSpecialCharactersW3");
             this.CBSpecialCharactersW3.Name = "CBSpecialCharactersW3";
+            this.CBSpecialCharactersW3.DropDown += new System.EventHandler(this.CBSpecialCharactersW3_DropDown);
+            this.CBSpecialCharactersW3.SelectedIndexChanged += new System.EventHandler(this.CBSpecialCharactersW3_SelectedIndexChanged);
             // 
             // CBSpecialCharactersW2
             // 
@@ -84,6 +94,8 @@ namespace VocabularyGamer
             this.CBSpecialCharactersW2.FormattingEnabled = true;
             resources.ApplyResources(this.CBSpecialCharactersW2, "CBSpecialCharactersW2");
             this.CBSpecialCharactersW2.Name = "CBSpecialCharactersW2";
+            this.CBSpecialCharactersW2.DropDown += new System.EventHandler(this.CBSpecialCharactersW2_DropDown);
+            this.CBSpecialCharactersW2.SelectedIndexChanged += new System.EventHandler(this.CBSpecialCharactersW2_SelectedIndexChanged);
             // 
             // CBSpecialCharactersW1
             // 
@@ -91,6 +103,8 @@ namespace VocabularyGamer
             this.CBSpecialCharactersW1.FormattingEnabled = true;
             resources.ApplyResources(this.CBSpecialCharactersW1, "CBSpecialCharactersW1");
             this.CBSpecialCharactersW1.Name = "CBSpecialCharactersW1";
+            this.CBSpecialCharactersW1.DropDown += new System.EventHandler(this.CBSpecialCharactersW1_DropDown);
+            this.CBSpecialCharactersW1.SelectedIndexChanged += new System.EventHandler(this.CBSpecialCharactersW1_SelectedIndexChanged);
             // 
             // label10
             // 

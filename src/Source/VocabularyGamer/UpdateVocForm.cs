@@ -112,7 +112,7 @@ namespace VocabularyGamer
             try
             {
                 // load special characters from table 'languages'
-                command.CommandText = "SELECT * FROM languages WHERE ID=@ID";
+                command.CommandText = "SELECT * FROM languages WHERE ID=(SELECT lngID FROM units WHERE ID=(SELECT unitID FROM vocabularies WHERE ID=@ID))";
                 command.Parameters.AddWithValue("@ID", mainForm.currentVocable.intID);
                 System.Data.SQLite.SQLiteDataReader reader = command.ExecuteReader();
                 CBSpecialCharactersW1.Items.Clear();
@@ -143,7 +143,7 @@ namespace VocabularyGamer
             try
             {
                 // load special characters from table 'languages'
-                command.CommandText = "SELECT * FROM languages WHERE ID=@ID";
+                command.CommandText = "SELECT * FROM languages WHERE ID=(SELECT lngID FROM units WHERE ID=(SELECT unitID FROM vocabularies WHERE ID=@ID))";
                 command.Parameters.AddWithValue("@ID", mainForm.currentVocable.intID);
                 System.Data.SQLite.SQLiteDataReader reader = command.ExecuteReader();
                 CBSpecialCharactersW2.Items.Clear();
@@ -174,7 +174,7 @@ namespace VocabularyGamer
             try
             {
                 // load special characters from table 'languages'
-                command.CommandText = "SELECT * FROM languages WHERE ID=@ID";
+                command.CommandText = "SELECT * FROM languages WHERE ID=(SELECT lngID FROM units WHERE ID=(SELECT unitID FROM vocabularies WHERE ID=@ID))";
                 command.Parameters.AddWithValue("@ID", mainForm.currentVocable.intID);
                 System.Data.SQLite.SQLiteDataReader reader = command.ExecuteReader();
                 CBSpecialCharactersW3.Items.Clear();
@@ -205,7 +205,7 @@ namespace VocabularyGamer
             try
             {
                 // load special characters from table 'languages'
-                command.CommandText = "SELECT * FROM languages WHERE ID=@ID";
+                command.CommandText = "SELECT * FROM languages WHERE ID=(SELECT lngID FROM units WHERE ID=(SELECT unitID FROM vocabularies WHERE ID=@ID))";
                 command.Parameters.AddWithValue("@ID", mainForm.currentVocable.intID);
                 System.Data.SQLite.SQLiteDataReader reader = command.ExecuteReader();
                 CBSpecialCharactersT1.Items.Clear();
@@ -236,7 +236,7 @@ namespace VocabularyGamer
             try
             {
                 // load special characters from table 'languages'
-                command.CommandText = "SELECT * FROM languages WHERE ID=@ID";
+                command.CommandText = "SELECT * FROM languages WHERE ID=(SELECT lngID FROM units WHERE ID=(SELECT unitID FROM vocabularies WHERE ID=@ID))";
                 command.Parameters.AddWithValue("@ID", mainForm.currentVocable.intID);
                 System.Data.SQLite.SQLiteDataReader reader = command.ExecuteReader();
                 CBSpecialCharactersT2.Items.Clear();
@@ -267,7 +267,7 @@ namespace VocabularyGamer
             try
             {
                 // load special characters from table 'languages'
-                command.CommandText = "SELECT * FROM languages WHERE ID=@ID";
+                command.CommandText = "SELECT * FROM languages WHERE ID=(SELECT lngID FROM units WHERE ID=(SELECT unitID FROM vocabularies WHERE ID=@ID))";
                 command.Parameters.AddWithValue("@ID", mainForm.currentVocable.intID);
                 System.Data.SQLite.SQLiteDataReader reader = command.ExecuteReader();
                 CBSpecialCharactersT3.Items.Clear();
@@ -299,7 +299,7 @@ namespace VocabularyGamer
             try
             {
                 // load special characters from table 'languages'
-                command.CommandText = "SELECT * FROM languages WHERE ID=@ID";
+                command.CommandText = "SELECT * FROM languages WHERE ID=(SELECT lngID FROM units WHERE ID=(SELECT unitID FROM vocabularies WHERE ID=@ID))";
                 command.Parameters.AddWithValue("@ID", mainForm.currentVocable.intID);
                 System.Data.SQLite.SQLiteDataReader reader = command.ExecuteReader();
                 CBSpecialCharactersH.Items.Clear();
