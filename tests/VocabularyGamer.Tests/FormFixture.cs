@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace VocabularyGamer.Tests
+{
+    /// <summary> The program's form, started in a scratch folder that holds a copy of the shipped data. </summary>
+    public class FormFixture : IDisposable
+    {
+        public VocabularyGamerForm Form;
+        public string Folder;
+
+        public FormFixture()
+        {
+            string shipped = AppDomain.CurrentDomain.BaseDirectory;
+            Folder = Path.Combine(Path.GetTempPath(), "vg-test-" + Guid.NewGuid().ToString("N"));
+            foreach (string file in Directory.GetFiles(Path.Combine(shipped, "Data"), "*", SearchOption.AllDirectories))
+            {
+                string target = Path.Combine(Folder, file.Substring(shipped.Length).TrimStart('/'));
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                File.Copy(file, target);
+            }
+            foreach (string file in Directory.GetFiles(shipped, "ShopItems*.xml"))
+                File.Copy(file, Path.Combine(Folder, Path.GetFileName(file)));
+            Directory.SetCurrentDirectory(Folder);
+            Form = new VocabularyGamerForm();
+            Form.Show();
+            Application.DoEvents();
+        }
+
+        public T Get<T>(string name)
+        {
+            return (T)typeof(VocabularyGamerForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(Form);
+        }
+
+        public void Set(string name, object value)
+        {
+            typeof(VocabularyGamerForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(Form, value);
+        }
+
+        /// <summary> Calls a handler of the form as its control would. </summary>
+        public object Call(string method, params object[] args)
+        {
+            MethodInfo m = typeof(VocabularyGamerForm).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+            if (args.Length == 0 && m.GetParameters().Length == 2) args = new object[] { Form, EventArgs.Empty };
+            try { return m.Invoke(Form, args); }
+            catch (TargetInvocationException e) { throw e.InnerException; }
+        }
+
+        public string Text(string control)
+        {
+            return Get<Control>(control).Text;
+        }
+
+        /// <summary> Runs the action and answers each MessageBox it shows; returns their texts. </summary>
+        public static List<string> Answer(DialogResult result, Action action)
+        {
+            List<string> texts = new List<string>();
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    FieldInfo message = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    texts.Add(message == null ? box.Text : (string)message.GetValue(box));
+                    box.DialogResult = result;
+                    box.Close();
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return texts;
+        }
+
+        /// <summary> Creates a user and logs in as that user. </summary>
+        public void LogIn(string name, string password)
+        {
+            Call("BtnNewUser_Click");
+            Get<TextBox>("TBNewUsername").Text = name;
+            Get<TextBox>("TBNewPassword").Text = password;
+            Get<TextBox>("TBNewPasswordConfirm").Text = password;
+            Call("BtnNewUserOK_Click");
+            ListBox users = Get<ListBox>("LBUsers");
+            users.SelectedIndex = users.Items.IndexOf(name);
+            Get<TextBox>("TBPassword").Text = password;
+            Call("BtnLogIn_Click");
+        }
+
+        public void Dispose()
+        {
+            Form.Close();
+            Form.Dispose();
+            Directory.SetCurrentDirectory(Path.GetTempPath());
+            Directory.Delete(Folder, true);
+        }
+    }
+}
