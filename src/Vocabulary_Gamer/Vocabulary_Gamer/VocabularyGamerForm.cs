@@ -544,6 +544,7 @@ namespace VocabularyGamer
                                 cmd.CommandText = "UPDATE users SET vocablePoints=@points WHERE ID=@id";
                                 cmd.Parameters.AddWithValue("@points", intuserVocablePoints);
                                 cmd.ExecuteNonQuery();
+                                if (!bolAdminMode && LVShopGroups.SelectedIndices[0] > 0) SaveHouse();
                             }
                             else
                             {
@@ -597,6 +598,7 @@ namespace VocabularyGamer
                                         currentHouse.HouseFields[ptHousePos.X, ptHousePos.Y].FloorIndex = -1;
                                     }
                             PbHouse.Invalidate();
+                            if (!bolAdminMode) SaveHouse();
                             #endregion
                         }
                     }
@@ -622,6 +624,7 @@ namespace VocabularyGamer
                                 bolItemGrabbed = false;
                                 splitContainer1.Enabled = true;
                                 PlaceNormalItem();
+                                if (!bolAdminMode) SaveHouse();
                             }
                     }
                     else//setting or erasing blockers
