@@ -51,6 +51,7 @@ namespace VocabularyGamer
             {
                 case 0: shop = new Shop(""); break;
                 case 1: shop = new Shop("de"); break;
+                case 2: shop = new Shop("es"); break;
                 default: shop = new Shop(""); break;
             }
             
