@@ -66,7 +66,7 @@ namespace VocabularyGamer.Tests
             timer.Interval = 50;
             timer.Tick += (s, e) =>
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox") || f.GetType().Name == "DialogForm").ToList())
                 {
                     FieldInfo message = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     texts.Add(message == null ? box.Text : (string)message.GetValue(box));
@@ -92,6 +92,52 @@ namespace VocabularyGamer.Tests
             users.SelectedIndex = users.Items.IndexOf(name);
             Get<TextBox>("TBPassword").Text = password;
             Call("BtnLogIn_Click");
+        }
+
+        /// <summary> Adds a language with a unit holding the given vocables (word, translation, hint) and loads that unit. </summary>
+        public void Unit(string language, string unit, params string[] vocables)
+        {
+            Get<RadioButton>("RBLngsUnits").Checked = true;
+            Get<TextBox>("TBNewLng").Text = language;
+            Call("BtnLngAdd_Click");
+            ListBox languages = Get<ListBox>("LBLanguages");
+            languages.SelectedIndex = languages.Items.IndexOf(language);
+            Get<TextBox>("TBNewUnit").Text = unit;
+            Call("BtnNewUnit_Click");
+            Get<RadioButton>("RBNewVocs").Checked = true;
+            LoadUnit(languages.Items.IndexOf(language), 0);
+            foreach (string vocable in vocables)
+            {
+                string[] parts = vocable.Split('|');
+                Get<TextBox>("TBWord").Text = parts[0];
+                Get<TextBox>("TBTranslation").Text = parts[1];
+                Get<TextBox>("TBHint").Text = parts.Length > 2 ? parts[2] : "";
+                Call("BtnAddVocable_Click");
+            }
+        }
+
+        /// <summary> Chooses language and unit in the vocable panel; choosing the unit loads it. </summary>
+        public void LoadUnit(int language, int unit)
+        {
+            Call("CBLanguages_DropDown");
+            Get<ComboBox>("CBLanguages").SelectedIndex = language;
+            Call("CBUnits_DropDown");
+            Get<ComboBox>("CBUnits").SelectedIndex = unit;
+        }
+
+        /// <summary> Runs a query on the program's database and returns the first column of the first row. </summary>
+        public object Scalar(string sql)
+        {
+            using (System.Data.SQLite.SQLiteCommand command = new System.Data.SQLite.SQLiteCommand(Form.connection))
+            {
+                command.CommandText = sql;
+                return command.ExecuteScalar();
+            }
+        }
+
+        public int Count(string sql)
+        {
+            return System.Convert.ToInt32(Scalar(sql));
         }
 
         public void Dispose()
