@@ -80,6 +80,25 @@ namespace VocabularyGamer.Tests
             return texts;
         }
 
+        /// <summary> Runs the action and chooses the file in the file dialog that it shows, as a user types it. </summary>
+        public static void ChooseFile(FileDialog dialog, string file, Action action)
+        {
+            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += (s, e) =>
+            {
+                Form form = (Form)typeof(CommonDialog).GetField("form", flags).GetValue(dialog);
+                if (form == null || !form.Visible) return;
+                timer.Stop();
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = file;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog)).PerformClick();
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
         /// <summary> Creates a user and logs in as that user. </summary>
         public void LogIn(string name, string password)
         {
