@@ -34,6 +34,16 @@ namespace VocabularyGamer.Tests
             Application.DoEvents();
         }
 
+        /// <summary> Closes the program and starts it again in the same folder. </summary>
+        public void Restart()
+        {
+            Form.Close();
+            Form.Dispose();
+            Form = new VocabularyGamerForm();
+            Form.Show();
+            Application.DoEvents();
+        }
+
         public T Get<T>(string name)
         {
             return (T)typeof(VocabularyGamerForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(Form);
@@ -80,19 +90,22 @@ namespace VocabularyGamer.Tests
             return texts;
         }
 
-        /// <summary> Runs the action and chooses the file in the file dialog that it shows, as a user types it. </summary>
+        /// <summary> Runs the action; in the file dialog that it shows, goes to the file's folder and chooses the file. </summary>
         public static void ChooseFile(FileDialog dialog, string file, Action action)
         {
             BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            dialog.InitialDirectory = Path.GetDirectoryName(file);
+            bool typed = false;
             Timer timer = new Timer();
-            timer.Interval = 50;
+            timer.Interval = 100;
             timer.Tick += (s, e) =>
             {
                 Form form = (Form)typeof(CommonDialog).GetField("form", flags).GetValue(dialog);
-                if (form == null || !form.Visible) return;
-                timer.Stop();
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = file;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog)).PerformClick();
+                if (typed || form == null || !form.Visible) return;
+                typed = true;
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = Path.GetFileName(file);
+                Button open = (Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog);
+                form.BeginInvoke(new Action(open.PerformClick));
             };
             timer.Start();
             try { action(); }
