@@ -34,11 +34,13 @@ public class DataGridViewPrinter
     /// <summary> Draws one page; returns true while rows remain for a next page. </summary>
     public bool DrawDataGridView(Graphics g)
     {
+        // Drawn in points (Mono places text right only so on a printer); page settings are in 1/100 inch.
+        g.PageUnit = GraphicsUnit.Point;
         PageSettings page = printDocument.DefaultPageSettings;
-        float left = page.Margins.Left, top = page.Margins.Top;
-        float right = page.Bounds.Width - page.Margins.Right, bottom = page.Bounds.Height - page.Margins.Bottom;
+        float left = page.Margins.Left * 0.72f, top = page.Margins.Top * 0.72f;
+        float right = (page.Bounds.Width - page.Margins.Right) * 0.72f, bottom = (page.Bounds.Height - page.Margins.Bottom) * 0.72f;
         Font font = grid.Font;
-        float rowHeight = font.GetHeight(g) + 6;
+        float rowHeight = font.GetHeight(g) + 4;
 
         List<DataGridViewColumn> columns = new List<DataGridViewColumn>();
         float gridWidth = 0;
@@ -61,17 +63,12 @@ public class DataGridViewPrinter
         }
         if (withPaging) bottom -= font.GetHeight(g) + 6;
 
-        StringFormat format = new StringFormat(StringFormatFlags.NoWrap);
-        format.Trimming = StringTrimming.EllipsisCharacter;
-        format.LineAlignment = StringAlignment.Center;
-
         float x = left;
         foreach (DataGridViewColumn column in columns)
         {
             RectangleF cell = new RectangleF(x, y, column.Width * scale, rowHeight);
             g.FillRectangle(Brushes.LightGray, cell);
-            g.DrawRectangle(Pens.Black, cell.X, cell.Y, cell.Width, cell.Height);
-            g.DrawString(column.HeaderText, font, Brushes.Black, cell, format);
+            DrawCell(g, column.HeaderText, font, cell);
             x += cell.Width;
         }
         y += rowHeight;
@@ -82,8 +79,7 @@ public class DataGridViewPrinter
             foreach (DataGridViewColumn column in columns)
             {
                 RectangleF cell = new RectangleF(x, y, column.Width * scale, rowHeight);
-                g.DrawRectangle(Pens.Black, cell.X, cell.Y, cell.Width, cell.Height);
-                g.DrawString(Convert.ToString(grid.Rows[currentRow].Cells[column.Index].Value), font, Brushes.Black, cell, format);
+                DrawCell(g, Convert.ToString(grid.Rows[currentRow].Cells[column.Index].Value), font, cell);
                 x += cell.Width;
             }
             y += rowHeight;
@@ -91,12 +87,23 @@ public class DataGridViewPrinter
         }
 
         if (withPaging)
-            g.DrawString(pageNumber.ToString(), font, Brushes.Black, new RectangleF(page.Margins.Left, bottom + 6, right - page.Margins.Left, font.GetHeight(g)),
-                new StringFormat() { Alignment = StringAlignment.Center });
+        {
+            string number = pageNumber.ToString();
+            g.DrawString(number, font, Brushes.Black, (page.Margins.Left * 0.72f + right - g.MeasureString(number, font).Width) / 2, bottom + 6);
+        }
 
         if (currentRow < grid.Rows.Count) return true;
         currentRow = 0;
         pageNumber = 0;
         return false;
+    }
+
+    /// <summary> Draws a cell's frame and its text, cut at the cell's border. </summary>
+    private static void DrawCell(Graphics g, string text, Font font, RectangleF cell)
+    {
+        g.DrawRectangle(Pens.Black, cell.X, cell.Y, cell.Width, cell.Height);
+        g.SetClip(cell);
+        g.DrawString(text, font, Brushes.Black, cell.X + 2, cell.Y + 2);
+        g.ResetClip();
     }
 }
