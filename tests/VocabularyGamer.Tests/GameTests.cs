@@ -267,6 +267,12 @@ namespace VocabularyGamer.Tests
                 Assert.True(saved.HouseFields[2, 2].Blocked);
                 Assert.Equal(LivingRoom, saved.HouseFields[8, 8].ItemGroup);
                 Assert.Equal(new Size(475, 475), saved.BackgroundImg.Size);
+
+                Choose(f, Houses, 0);
+                f.Get<TextBox>("TBNewHouseName").Text = "Free";
+                f.Call("BtnBuyHouse_Click");
+                Assert.Equal(1, f.Count("SELECT COUNT(*) FROM houses WHERE name='Free'"));
+                Assert.Equal(0, Points(f));
             }
         }
     }

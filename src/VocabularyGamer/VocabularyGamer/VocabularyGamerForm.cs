@@ -35,7 +35,7 @@ namespace VocabularyGamer
                 currentHouse.Name = TBNewHouseName.Text;
                 SaveHouse();
 
-                money -= shop.groups[LVShopGroups.SelectedIndices[0]].Items[LVShopItems.SelectedIndices[0]].Price;
+                if (!bolAdminMode) money -= shop.groups[LVShopGroups.SelectedIndices[0]].Items[LVShopItems.SelectedIndices[0]].Price;
                 LblMoney.Text = String.Format(Strings.Money + ": {0}VP", money.ToString("### ### ### ### ##0"));
                 //update money
 
