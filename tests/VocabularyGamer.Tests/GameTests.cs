@@ -131,8 +131,6 @@ namespace VocabularyGamer.Tests
                 Click(f, 7, 7);
                 Assert.Equal(700 - 5 - 2 - 40, Points(f));
                 f.Restart();
-                f.LogIn("bob", "pw");
-                f.Get<ListBox>("LBUsers").SelectedIndex = 0;
                 f.Get<TextBox>("TBPassword").Text = "pw";
                 f.Call("BtnLogIn_Click");
                 f.Call("BtnRefreshMyHouses_Click");
