@@ -78,6 +78,10 @@ namespace VocabularyGamer.Tests
                     f.Call("BtnCheckUpdate_Click");
                     Assert.Equal("No update available!", information.Text);
                     Assert.Equal(Color.Green, information.ForeColor);
+                    string path = Environment.GetEnvironmentVariable("PATH");
+                    Environment.SetEnvironmentVariable("PATH", Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/bin")) + ":" + path);
+                    try { f.Call("LblUpdateInformation_Click"); }
+                    finally { Environment.SetEnvironmentVariable("PATH", path); }
                     process.Kill();
                     process.WaitForExit();
                     f.Call("BtnCheckUpdate_Click");
