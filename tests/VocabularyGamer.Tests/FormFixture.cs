@@ -96,12 +96,15 @@ namespace VocabularyGamer.Tests
             BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
             dialog.InitialDirectory = Path.GetDirectoryName(file);
             bool typed = false;
+            int ticksShown = 0;
             Timer timer = new Timer();
             timer.Interval = 100;
             timer.Tick += (s, e) =>
             {
                 Form form = (Form)typeof(CommonDialog).GetField("form", flags).GetValue(dialog);
-                if (typed || form == null || !form.Visible) return;
+                // Clicks Open only after the dialog has shown for 1 s, as a user would: a click while Mono's dialog
+                // still makes thumbnails of the folder's images deadlocks it (see shared/NOTES.md).
+                if (typed || form == null || !form.Visible || ++ticksShown < 10) return;
                 typed = true;
                 ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = Path.GetFileName(file);
                 Button open = (Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog);
