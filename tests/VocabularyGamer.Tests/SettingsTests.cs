@@ -49,6 +49,14 @@ namespace VocabularyGamer.Tests
                 Assert.Equal("Wrong username or password", Strings.WrongPW);
                 Assert.Equal("Houses", f.Get<Shop>("shop").groups[0].Name);
                 Assert.Equal(0, StoredLanguage());
+
+                File.Delete("ShopItemses.xml");
+                try
+                {
+                    f.Get<ComboBox>("CBGUILng").SelectedIndex = 2;
+                    Assert.Equal("Houses", f.Get<Shop>("shop").groups[0].Name);
+                }
+                finally { f.Get<ComboBox>("CBGUILng").SelectedIndex = 0; }
             }
         }
 

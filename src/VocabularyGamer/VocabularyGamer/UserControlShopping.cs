@@ -20,6 +20,7 @@ namespace VocabularyGamer
             else
             {
                 fileHandle = new FileStream("ShopItems.xml", FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                lang = ""; // the groups are read from the default file too
             }
             XmlDocument xmlDocument = new XmlDocument();
             xmlDocument.XmlResolver = null;
