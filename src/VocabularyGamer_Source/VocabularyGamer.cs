@@ -393,6 +393,7 @@ namespace VocabularyGamer
 
         public bool SetupThePrinting()
         {
+            if (CBUnits.SelectedIndex == -1) { MessageBox.Show(Strings.SelLngUnitFirst); return false; }
             PrintDialog MyPrintDialog = new PrintDialog();
 
             MyPrintDialog.AllowCurrentPage = false;
@@ -408,7 +409,7 @@ namespace VocabularyGamer
             if (MyPrintDialog.ShowDialog() != DialogResult.OK)
                 return false;
 
-            MyPrintDocument.DocumentName = LVUnits.Items[CBUnits.SelectedIndex].Text;
+            MyPrintDocument.DocumentName = Convert.ToString(CBUnits.Items[CBUnits.SelectedIndex]);
             MyPrintDocument.PrinterSettings = MyPrintDialog.PrinterSettings;
             MyPrintDocument.DefaultPageSettings = MyPrintDialog.PrinterSettings.DefaultPageSettings;
             MyPrintDocument.DefaultPageSettings.Margins = new Margins(40, 40, 40, 40);
@@ -467,7 +468,7 @@ namespace VocabularyGamer
             e.Graphics.FillRectangle(brush, e.Bounds.Left, e.Bounds.Top, e.Bounds.Width, e.Bounds.Height);
             brush = Brushes.Black;
             e.Graphics.DrawString(((ListBox)sender).Items[e.Index].ToString(), e.Font, brush, e.Bounds, StringFormat.GenericDefault);
-            if (LVUnits.SelectedIndices[0] == e.Index)
+            if (LVUnits.SelectedIndices.Count > 0 && LVUnits.SelectedIndices[0] == e.Index)
             {
                 brush = Brushes.Gray;
                 Pen p = new Pen(brush);

@@ -132,6 +132,16 @@ namespace VocabularyGamer.Tests
                 FormFixture.Answer(DialogResult.OK, () => f.Call("BtnPrintVocables_Click"));
                 Assert.Equal("Unit 1", document.DocumentName);
                 Assert.True(preview.GetPreviewPageInfo().Length > 1);
+
+                f.Get<RadioButton>("RBLngsUnits").Checked = true;
+                f.Get<TextBox>("TBNewLng").Text = "German";
+                f.Call("BtnLngAdd_Click");
+                f.Get<ListBox>("LBLanguages").SelectedIndex = 1;
+                f.Get<RadioButton>("RBNewVocs").Checked = true;
+                FormFixture.Answer(DialogResult.OK, () => f.Call("BtnPrintVocables_Click"));
+                Assert.Equal("Unit 1", document.DocumentName);
+                f.Call("CBLanguages_DropDown");
+                Assert.Equal(new[] { "Select language Unit first!" }, FormFixture.Answer(DialogResult.OK, () => f.Call("BtnPrintVocables_Click")));
             }
         }
 
