@@ -96,6 +96,14 @@ namespace VocabularyGamer.Tests
                 Assert.Equal(0, f.Count("SELECT COUNT(*) FROM houses WHERE userID=1"));
                 Assert.Equal(1, f.Count("SELECT COUNT(*) FROM units"));
                 Assert.Equal(1, f.Count("SELECT COUNT(*) FROM vocabularies"));
+                f.Call("CBUnits_DropDown");
+                Assert.Equal(new object[] { "Unit X" }, f.Get<ComboBox>("CBUnits").Items.Cast<object>());
+
+                f.Get<RadioButton>("RBUserControl").Checked = true;
+                f.Get<TextBox>("TBPassword").Text = "pw";
+                FormFixture.Answer(DialogResult.Yes, () => f.Call("BtnDeleteUser_Click"));
+                Assert.Empty(users.Items);
+                Assert.False(f.Get<Panel>("PnlMenu").Enabled);
             }
         }
 

@@ -101,6 +101,7 @@ namespace VocabularyGamer
           // Message box asking user for delete approval
           if (DialogResult.Yes == MessageBox.Show(Strings.UserDelete, "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Warning))
           {
+            int intSessionUserID = intUserID; // the logged-in user
             intUserID = intUserIDs[LBUsers.SelectedIndex]; // load current user ID
 
             BtnLngRefresh_Click(this, null);
@@ -131,6 +132,9 @@ namespace VocabularyGamer
             // Delete user
             cmd.CommandText = "DELETE FROM users WHERE ID=" + Convert.ToString(intUserID);
             cmd.ExecuteNonQuery();
+            if (intUserID == intSessionUserID) PnlMenu.Enabled = false; // the logged-in user is gone
+            intUserID = intSessionUserID;
+            BtnLngRefresh_Click(this, null);
           }
         }
         else
