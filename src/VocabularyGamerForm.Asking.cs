@@ -15,9 +15,9 @@ namespace VocabularyGamer {
         /// Ask next question.
         /// </summary>
         private void BtnAskNext_Click(object sender, EventArgs e) {
-            int _intRandomVocID1;
-            int _intRandomVocID2;
-            int intUnitID2;
+            int intRandomVocID1;
+            int intRandomVocID2;
+            int intUnitID;
             int intCollectedMoney;
             int intCorrectAnswersCount;
             int intVocCount;
@@ -27,7 +27,7 @@ namespace VocabularyGamer {
             int intCheckSyns3;
             Vocable voc1;
             Vocable voc2;
-            int intIncVP = 0;
+            int intIncPercent = 0;
             int intIncMoney = 0;
             currentUnit.intCurrentVocID++;
             if(currentUnit.intCurrentVocID < currentUnit.intVocIDs.Count) {
@@ -59,12 +59,12 @@ namespace VocabularyGamer {
                     intCheckSyns2 = 0;
                     intCheckSyns3 = 0;
                     do {
-                        _intRandomVocID1 = currentUnit.intAllVocIDs[random.Next(currentUnit.intVocsCount)];
-                        _intRandomVocID2 = currentUnit.intAllVocIDs[random.Next(currentUnit.intVocsCount)];
-                    } while(_intRandomVocID1 == currentVocable.intID || _intRandomVocID2 == currentVocable.intID || _intRandomVocID1 == _intRandomVocID2);
+                        intRandomVocID1 = currentUnit.intAllVocIDs[random.Next(currentUnit.intVocsCount)];
+                        intRandomVocID2 = currentUnit.intAllVocIDs[random.Next(currentUnit.intVocsCount)];
+                    } while(intRandomVocID1 == currentVocable.intID || intRandomVocID2 == currentVocable.intID || intRandomVocID1 == intRandomVocID2);
                     currentVocable.intMultipleChoiceAnswer = random.Next(3);
-                    voc1 = new Vocable(connection, _intRandomVocID1, currentUnit.bolDirectionLng1Lng2);
-                    voc2 = new Vocable(connection, _intRandomVocID2, currentUnit.bolDirectionLng1Lng2);
+                    voc1 = new Vocable(connection, intRandomVocID1, currentUnit.bolDirectionLng1Lng2);
+                    voc2 = new Vocable(connection, intRandomVocID2, currentUnit.bolDirectionLng1Lng2);
                     if(CBHideSynonyms.Checked) {
                         if(currentVocable.strTranslationS2 != "") intCheckSyns1 = random.Next(3);
                         else if(currentVocable.strTranslationS1 != "") intCheckSyns1 = random.Next(2);
@@ -270,8 +270,8 @@ namespace VocabularyGamer {
                     intCorrectAnswersCount = currentUnit.intCorrectAnswersCount;
                     intVocCount = currentUnit.intVocsCount;
                     intAllVocIDs = currentUnit.intAllVocIDs;
-                    intUnitID2 = intUnitIDs[CBAskUnitSelect.SelectedIndex];
-                    currentUnit = new Unit(connection, intUnitID2, true);
+                    intUnitID = intUnitIDs[CBAskUnitSelect.SelectedIndex];
+                    currentUnit = new Unit(connection, intUnitID, true);
                     currentUnit.intAllVocIDs = intAllVocIDs;
                     currentUnit.intCollectedMoney = intCollectedMoney;
                     currentUnit.intCorrectAnswersCount = intCorrectAnswersCount;
@@ -288,21 +288,21 @@ namespace VocabularyGamer {
                 }
                 else {
                     if(RBMethodMultipleChoice.Checked) {
-                        intIncVP = 10;
+                        intIncPercent = 10;
                     }
                     else if(RBMethodStandard.Checked) {
-                        intIncVP = 20;
+                        intIncPercent = 20;
                     }
-                    intIncMoney = currentUnit.intCollectedMoney * intIncVP / 100;
+                    intIncMoney = currentUnit.intCollectedMoney * intIncPercent / 100;
                     try {
                         SQLiteCommand command = new SQLiteCommand(this.connection);
                         command.CommandText = "SELECT * FROM users WHERE ID=@userID";
                         command.Parameters.AddWithValue("@userID", intUserID);
-                        SQLiteDataReader _reader = command.ExecuteReader();
-                        _reader.Read();
-                        int intVocablePointsAfter = Convert.ToInt32(_reader[4].ToString()) + intIncMoney;
-                        _reader.Close();
-                        _reader.Dispose();
+                        SQLiteDataReader reader = command.ExecuteReader();
+                        reader.Read();
+                        int intVocablePointsAfter = Convert.ToInt32(reader[4].ToString()) + intIncMoney;
+                        reader.Close();
+                        reader.Dispose();
                         command.CommandText = "UPDATE users SET vocablePoints=@points WHERE ID=@userID";
                         command.Parameters.AddWithValue("@points", intVocablePointsAfter);
                         command.ExecuteNonQuery();
@@ -321,7 +321,7 @@ namespace VocabularyGamer {
                             command.Parameters.AddWithValue("@unitID", currentUnit.intUnitID);
                             command.ExecuteNonQuery();
                         }
-                        MessageBox.Show(Strings.UnitFinished + "\n" + String.Format(Strings.VPGot, Convert.ToString(intIncMoney), Convert.ToString(intIncVP)) +
+                        MessageBox.Show(Strings.UnitFinished + "\n" + String.Format(Strings.VPGot, Convert.ToString(intIncMoney), Convert.ToString(intIncPercent)) +
                             "\n\n" + String.Format(Strings.FinishedCorrect, Convert.ToString(currentUnit.intCorrectAnswersCount), Convert.ToString(currentUnit.intVocsCount)),
                             "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         LblMoney.Text = String.Format(Strings.Money + ": {0}VP", intVocablePointsAfter.ToString("### ### ### ### ##0"));
@@ -385,21 +385,21 @@ namespace VocabularyGamer {
                     command.Parameters.Clear();
                     command.CommandText = "SELECT * FROM vocabularies WHERE unitID=@unitID";
                     command.Parameters.AddWithValue("@unitID", currentUnit.intUnitID);
-                    SQLiteDataReader _reader = command.ExecuteReader();
+                    SQLiteDataReader reader = command.ExecuteReader();
                     int intCorrectAnsCount = 0;
-                    while(_reader.Read()) {
-                        if(_reader[10].ToString() == "1") intCorrectAnsCount++;
+                    while(reader.Read()) {
+                        if(reader[10].ToString() == "1") intCorrectAnsCount++;
                     }
-                    _reader.Close();
+                    reader.Close();
                     command.CommandText = "UPDATE units SET correctAnswers=@correctAnswers WHERE ID=@unitID";
                     command.Parameters.AddWithValue("@correctAnswers", intCorrectAnsCount);
                     command.ExecuteNonQuery();
                     command.Parameters.Clear();
                     command.CommandText = "SELECT * FROM users WHERE ID=@userID";
                     command.Parameters.AddWithValue("@userID", intUserID);
-                    _reader = command.ExecuteReader();
-                    _reader.Read();
-                    int intVocablePointsAfter = Convert.ToInt32(_reader[4].ToString()) + 5 + (4 - intUnitsKnowledgeLvls[CBAskUnitSelect.SelectedIndex]);
+                    reader = command.ExecuteReader();
+                    reader.Read();
+                    int intVocablePointsAfter = Convert.ToInt32(reader[4].ToString()) + 5 + (4 - intUnitsKnowledgeLvls[CBAskUnitSelect.SelectedIndex]);
                     currentUnit.intCollectedMoney += (5 + (4 - intUnitsKnowledgeLvls[CBAskUnitSelect.SelectedIndex]));
                     if(CBRepeatAsk.Checked) {
                         intVocablePointsAfter++;
@@ -409,12 +409,12 @@ namespace VocabularyGamer {
                         intVocablePointsAfter++;
                         currentUnit.intCollectedMoney += 1;
                     }
-                    _reader.Close();
+                    reader.Close();
                     command.CommandText = "UPDATE users SET vocablePoints=@points WHERE ID=@userID";
                     command.Parameters.AddWithValue("@points", intVocablePointsAfter);
                     command.ExecuteNonQuery();
                     LblMoney.Text = String.Format(Strings.Money + ": {0}VP", intVocablePointsAfter.ToString("### ### ### ### ##0"));
-                    _reader.Dispose();
+                    reader.Dispose();
                     command.Dispose();
                 }
                 catch {
@@ -504,26 +504,26 @@ namespace VocabularyGamer {
         /// </summary>
         private void CBAskUnitSelect_DrawItem(object sender, DrawItemEventArgs e) {
             if(e.Index != -1) {
-                Brush _brush = Brushes.Green;
+                Brush brush = Brushes.Green;
                 if(intUnitsKnowledgeLvls[e.Index] == 3) {
-                    _brush = Brushes.Yellow;
+                    brush = Brushes.Yellow;
                 }
                 if(intUnitsKnowledgeLvls[e.Index] == 2) {
-                    _brush = Brushes.Orange;
+                    brush = Brushes.Orange;
                 }
                 if(intUnitsKnowledgeLvls[e.Index] == 1) {
-                    _brush = Brushes.OrangeRed;
+                    brush = Brushes.OrangeRed;
                 }
                 if(intUnitsKnowledgeLvls[e.Index] == 0) {
-                    _brush = Brushes.Red;
+                    brush = Brushes.Red;
                 }
                 e.DrawBackground();
-                e.Graphics.FillRectangle(_brush, e.Bounds);
-                Rectangle _rect = new Rectangle(2, e.Bounds.Top + 2, e.Bounds.Height, e.Bounds.Height - 4);
-                e.Graphics.DrawString(CBAskUnitSelect.Items[e.Index].ToString(), CBAskUnitSelect.Font, Brushes.Black, new RectangleF(e.Bounds.X + _rect.Width, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height));
+                e.Graphics.FillRectangle(brush, e.Bounds);
+                Rectangle rect = new Rectangle(2, e.Bounds.Top + 2, e.Bounds.Height, e.Bounds.Height - 4);
+                e.Graphics.DrawString(CBAskUnitSelect.Items[e.Index].ToString(), CBAskUnitSelect.Font, Brushes.Black, new RectangleF(e.Bounds.X + rect.Width, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height));
                 if((e.State & DrawItemState.Selected) != 0) {
                     ControlPaint.DrawFocusRectangle(e.Graphics, e.Bounds);
-                    e.Graphics.DrawString(CBAskUnitSelect.Items[e.Index].ToString(), CBAskUnitSelect.Font, Brushes.Blue, new RectangleF(e.Bounds.X + _rect.Width, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height));
+                    e.Graphics.DrawString(CBAskUnitSelect.Items[e.Index].ToString(), CBAskUnitSelect.Font, Brushes.Blue, new RectangleF(e.Bounds.X + rect.Width, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height));
                 }
             }
         }

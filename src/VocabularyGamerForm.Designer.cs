@@ -364,7 +364,7 @@ namespace VocabularyGamer
             resources.ApplyResources(this.BtnRefreshShopItems, "BtnRefreshShopItems");
             this.BtnRefreshShopItems.Name = "BtnRefreshShopItems";
             this.BtnRefreshShopItems.UseVisualStyleBackColor = true;
-            this.BtnRefreshShopItems.Click += new System.EventHandler(this.BtnRefreshShoppingItems_Click);
+            this.BtnRefreshShopItems.Click += new System.EventHandler(this.BtnRefreshShopItems_Click);
             // 
             // LVShopItems
             // 
@@ -857,7 +857,7 @@ namespace VocabularyGamer
             this.LVUnits.ShowGroups = false;
             this.LVUnits.UseCompatibleStateImageBehavior = false;
             this.LVUnits.View = System.Windows.Forms.View.List;
-            this.LVUnits.SelectedIndexChanged += new System.EventHandler(this.LBUnits_SelectedIndexChanged);
+            this.LVUnits.SelectedIndexChanged += new System.EventHandler(this.LVUnits_SelectedIndexChanged);
             // 
             // LVUnitsClmn
             // 
@@ -1079,7 +1079,7 @@ namespace VocabularyGamer
             this.RBUserControl.Name = "RBUserControl";
             this.RBUserControl.TabStop = true;
             this.RBUserControl.UseVisualStyleBackColor = true;
-            this.RBUserControl.CheckedChanged += new System.EventHandler(this.BtnUserControl_CheckedChanged);
+            this.RBUserControl.CheckedChanged += new System.EventHandler(this.RBUserControl_CheckedChanged);
             // 
             // RBAskVocs
             // 
@@ -1711,7 +1711,7 @@ namespace VocabularyGamer
             this.Controls.Add(this.PnlLngsUnits);
             this.Controls.Add(this.PnlUserControl);
             this.Name = "VocabularyGamerForm";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Form1_FormClosed);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.VocabularyGamerForm_FormClosed);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.PerformLayout();
             this.splitContainer1.Panel2.ResumeLayout(false);

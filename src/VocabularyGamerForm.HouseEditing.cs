@@ -14,7 +14,7 @@ namespace VocabularyGamer
         /// <summary>
         /// Refreshes shopping items
         /// </summary>
-        private void BtnRefreshShoppingItems_Click(object sender, EventArgs e)
+        private void BtnRefreshShopItems_Click(object sender, EventArgs e)
         {
             LVShopItems.Items.Clear();
             if (LVShopGroups.SelectedIndices.Count > 0)
@@ -64,7 +64,7 @@ namespace VocabularyGamer
         /// </summary>
         private void LVShopGroups_SelectedIndexChanged(object sender, EventArgs e)
         {
-            BtnRefreshShoppingItems_Click(this, null);
+            BtnRefreshShopItems_Click(this, null);
             if (LVShopGroups.SelectedIndices.Count > 0 && !bolAdminMode)
                 if (LVShopGroups.SelectedIndices[0] == 0)
                 {
@@ -89,7 +89,7 @@ namespace VocabularyGamer
         /// <summary>
         /// Closes the database connection
         /// </summary>
-        private void Form1_FormClosed(object sender, FormClosedEventArgs e)
+        private void VocabularyGamerForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             connection.Close();
         }
@@ -494,12 +494,12 @@ namespace VocabularyGamer
                             SQLiteDataReader sdr = cmd.ExecuteReader();
                             sdr.Read();
 
-                            int intuserVocablePoints = Convert.ToInt32(sdr[4].ToString());
+                            int intUserVocablePoints = Convert.ToInt32(sdr[4].ToString());
                             sdr.Close();
                             sdr.Dispose();
 
                             //If it's not adminmode, check to see if the user can afford it, and if so, buy it.
-                            if (!(shop.groups[LVShopGroups.SelectedIndices[0]].Items[LVShopItems.SelectedIndices[0]].Price > intuserVocablePoints && !bolAdminMode))
+                            if (!(shop.groups[LVShopGroups.SelectedIndices[0]].Items[LVShopItems.SelectedIndices[0]].Price > intUserVocablePoints && !bolAdminMode))
                             {
                                 switch (LVShopGroups.SelectedIndices[0])
                                 {
@@ -511,7 +511,7 @@ namespace VocabularyGamer
                                             if (!currentHouse.HouseFields[ptHousePos.X, ptHousePos.Y].WallX) //It has to be flat..
                                             {
                                                 currentHouse.HouseFields[ptHousePos.X, ptHousePos.Y].WallX = true; //create an X-wall, in case the value is false
-                                                if (!bolAdminMode) intuserVocablePoints -= shop.groups[LVShopGroups.SelectedIndices[0]].Items[LVShopItems.SelectedIndices[0]].Price; break;
+                                                if (!bolAdminMode) intUserVocablePoints -= shop.groups[LVShopGroups.SelectedIndices[0]].Items[LVShopItems.SelectedIndices[0]].Price; break;
                                             }
                                         }
                                         else
@@ -520,7 +520,7 @@ namespace VocabularyGamer
                                                 if (!currentHouse.HouseFields[ptHousePos.X, ptHousePos.Y].WallY) //It also has to be flat
                                                 {
                                                     currentHouse.HouseFields[ptHousePos.X, ptHousePos.Y].WallY = true; //Activate a Y-wall, because the value is false
-                                                    if (!bolAdminMode) intuserVocablePoints -= shop.groups[LVShopGroups.SelectedIndices[0]].Items[LVShopItems.SelectedIndices[0]].Price; break;
+                                                    if (!bolAdminMode) intUserVocablePoints -= shop.groups[LVShopGroups.SelectedIndices[0]].Items[LVShopItems.SelectedIndices[0]].Price; break;
                                                 }
                                             }
                                         break;
@@ -528,21 +528,21 @@ namespace VocabularyGamer
                                         currentHouse.HouseFields[ptHousePos.X, ptHousePos.Y].FloorIndex = LVShopItems.SelectedIndices[0];
                                         if (!bolAdminMode)
                                         {
-                                            intuserVocablePoints -= shop.groups[LVShopGroups.SelectedIndices[0]].Items[LVShopItems.SelectedIndices[0]].Price;
+                                            intUserVocablePoints -= shop.groups[LVShopGroups.SelectedIndices[0]].Items[LVShopItems.SelectedIndices[0]].Price;
                                         }
                                         break;
                                     default:
                                         PlaceNormalItem();
                                         if (!bolAdminMode)
                                         {
-                                            intuserVocablePoints -= shop.groups[LVShopGroups.SelectedIndices[0]].Items[LVShopItems.SelectedIndices[0]].Price;
+                                            intUserVocablePoints -= shop.groups[LVShopGroups.SelectedIndices[0]].Items[LVShopItems.SelectedIndices[0]].Price;
                                         }
                                         break;
                                 }
 
-                                LblMoney.Text = string.Format(Strings.Money + ": {0}VP", intuserVocablePoints.ToString("### ### ### ### ##0"));
+                                LblMoney.Text = string.Format(Strings.Money + ": {0}VP", intUserVocablePoints.ToString("### ### ### ### ##0"));
                                 cmd.CommandText = "UPDATE users SET vocablePoints=@points WHERE ID=@id";
-                                cmd.Parameters.AddWithValue("@points", intuserVocablePoints);
+                                cmd.Parameters.AddWithValue("@points", intUserVocablePoints);
                                 cmd.ExecuteNonQuery();
                                 if (!bolAdminMode && LVShopGroups.SelectedIndices[0] > 0) SaveHouse();
                             }

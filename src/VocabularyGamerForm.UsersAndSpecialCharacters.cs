@@ -220,14 +220,14 @@ namespace VocabularyGamer
         // Get user data for the selected user ID
         var cmd = new System.Data.SQLite.SQLiteCommand(connection);
         cmd.CommandText = "SELECT * FROM users WHERE ID=" + Convert.ToString(intUserIDs[LBUsers.SelectedIndex]);
-        var stmt = cmd.ExecuteReader();
-        stmt.Read();
+        var reader = cmd.ExecuteReader();
+        reader.Read();
 
         // Print VP on Game Tab
-        LblMoney.Text = string.Format(Strings.Money + ": {0}VP", Convert.ToInt32(stmt[4].ToString()).ToString("### ### ### ### ##0"));
+        LblMoney.Text = string.Format(Strings.Money + ": {0}VP", Convert.ToInt32(reader[4].ToString()).ToString("### ### ### ### ##0"));
 
-        stmt.Close();
-        stmt.Dispose();
+        reader.Close();
+        reader.Dispose();
         cmd.Dispose();
 
       }
@@ -248,21 +248,21 @@ namespace VocabularyGamer
         // Get user data for the selected user ID
         var cmd = new System.Data.SQLite.SQLiteCommand(connection);
                 cmd.CommandText = "SELECT * FROM users WHERE ID=" + Convert.ToString(intUserIDs[LBUsers.SelectedIndex]);
-        var stmt = cmd.ExecuteReader();
+        var reader = cmd.ExecuteReader();
 
-        while (stmt.Read())
+        while (reader.Read())
         {
           // Change username text box
-          TBEditUsername.Text = stmt[1].ToString();
+          TBEditUsername.Text = reader[1].ToString();
 
           // Change the password text boxes
-          TBEditPWNew.Text = stmt[5].ToString();
+          TBEditPWNew.Text = reader[5].ToString();
           TBEditPWConfirm.Text = TBEditPWNew.Text;
           TBEditPWOld.Clear();
         }
 
-        stmt.Close();
-        stmt.Dispose();
+        reader.Close();
+        reader.Dispose();
         cmd.Dispose();
 
       }
@@ -291,13 +291,13 @@ namespace VocabularyGamer
           {
             var cmd = new System.Data.SQLite.SQLiteCommand(connection);
                     cmd.CommandText = string.Format("SELECT * FROM users WHERE ID={0}", Convert.ToString(intUserIDs[LBUsers.SelectedIndex]));
-            var stmt = cmd.ExecuteReader();
-            stmt.Read();
+            var reader = cmd.ExecuteReader();
+            reader.Read();
 
-            if (TBEditPWOld.Text == stmt[5].ToString())
+            if (TBEditPWOld.Text == reader[5].ToString())
             {
-              stmt.Close();
-              stmt.Dispose();
+              reader.Close();
+              reader.Dispose();
 
               cmd.CommandText = string.Format("UPDATE users SET name=@name WHERE ID={0}", Convert.ToString(intUserIDs[LBUsers.SelectedIndex]));
               cmd.Parameters.AddWithValue("@name", TBEditUsername.Text);

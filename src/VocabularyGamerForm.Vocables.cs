@@ -11,7 +11,7 @@ namespace VocabularyGamer
 {
     public partial class VocabularyGamerForm : Form
     {
-        private void LBUnits_SelectedIndexChanged(object sender, EventArgs e)
+        private void LVUnits_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (LVUnits.SelectedIndices.Count != 0)
             {

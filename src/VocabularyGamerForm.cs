@@ -159,7 +159,7 @@ namespace VocabularyGamer
             PnlUserControl.Hide();
             PnlGame.Show();
             BtnRefreshShopGroups_Click(this, null);
-            BtnRefreshShoppingItems_Click(this, null);
+            BtnRefreshShopItems_Click(this, null);
             BtnRefreshMyHouses_Click(this, null);
 
             if (Control.ModifierKeys == Keys.Control)
@@ -217,7 +217,7 @@ namespace VocabularyGamer
               PnlLngsUnits.Show();
               BtnLngRefresh_Click(this, null);
               BtnUnitsRefresh_Click(this, null);
-              LBUnits_SelectedIndexChanged(this, null);
+              LVUnits_SelectedIndexChanged(this, null);
               LBLanguages_SelectedIndexChanged(this, null);
           }
       }
@@ -234,7 +234,7 @@ namespace VocabularyGamer
           }
       }
 
-      private void BtnUserControl_CheckedChanged(object sender, EventArgs e)
+      private void RBUserControl_CheckedChanged(object sender, EventArgs e)
       {
           if (RBUserControl.Checked)
           {
@@ -357,21 +357,21 @@ namespace VocabularyGamer
                 SQLiteDataReader reader = command.ExecuteReader();
                 LBLanguages.Items.Clear();
                 intLngIDs.Clear();
-                Int32 i = 0;  // Declared i for vocsCount
-                Int32 x = 0;  // Declared x for correctAnswers
+                Int32 intVocsCount = 0;
+                Int32 intCorrectAnswers = 0;
                 while (reader.Read())   // Read as long as languages are left in database
                 {
                     LBLanguages.Items.Add(reader[1].ToString());
                     intLngIDs.Add(Convert.ToInt32(reader[0].ToString()));
-                    i += Convert.ToInt32(reader[3].ToString());
-                    x += Convert.ToInt32(reader[4].ToString());
+                    intVocsCount += Convert.ToInt32(reader[3].ToString());
+                    intCorrectAnswers += Convert.ToInt32(reader[4].ToString());
                 }
                 reader.Close();
                 command.Dispose();
                 reader.Dispose();
-                LblAllVocsCount.Text = Strings.VocablesOverall + ": " + Convert.ToString(i);
-                if (i > 0)
-                    LblAllCorrectAnswersCount.Text = Strings.CorrectAnswers + ": " + Convert.ToString(x) + " ≙ " + Convert.ToString((100 * x) / i) + "%";
+                LblAllVocsCount.Text = Strings.VocablesOverall + ": " + Convert.ToString(intVocsCount);
+                if (intVocsCount > 0)
+                    LblAllCorrectAnswersCount.Text = Strings.CorrectAnswers + ": " + Convert.ToString(intCorrectAnswers) + " ≙ " + Convert.ToString((100 * intCorrectAnswers) / intVocsCount) + "%";
                 else
                     LblAllCorrectAnswersCount.Text = Strings.CorrectAnswers + ": 0 ≙ 0%";
             }
@@ -390,48 +390,48 @@ namespace VocabularyGamer
                     LVUnits.Items.Clear();
                     intUnitIDs.Clear();
                     intUnitsKnowledgeLvls.Clear();
-                    Int32 i = 0;    // Declared i for vocsCount
-                    Int32 x = 0;    // Declared x for correctAnswers
-                    Int32 t = 0;    // Declared t for testCount
+                    Int32 intVocsCount = 0;
+                    Int32 intCorrectAnswers = 0;
+                    Int32 intTestCount = 0;
                     DateTime lngDate = DateTime.Now;
                     intUnitCAPercent.Clear();
                     while (reader.Read())   // Read as long as units are left in database
                     {
                         LVUnits.Items.Add(reader[2].ToString());
                         intUnitIDs.Add(Convert.ToInt32(reader[0].ToString()));
-                        i += Convert.ToInt32(reader[3].ToString());
-                        x += Convert.ToInt32(reader[4].ToString());
+                        intVocsCount += Convert.ToInt32(reader[3].ToString());
+                        intCorrectAnswers += Convert.ToInt32(reader[4].ToString());
                         lngDate = DateTime.ParseExact(reader[6].ToString(), "yyyy-MM-dd HH:mm", null);
                         TimeSpan timeSinceLastCheck = DateTime.Now - lngDate;
-                        t = Convert.ToInt32(reader[7].ToString());
+                        intTestCount = Convert.ToInt32(reader[7].ToString());
                         if (Convert.ToInt32(reader[3].ToString()) > 0)
                             intUnitCAPercent.Add((100 * Convert.ToInt32(reader[4].ToString())) / Convert.ToInt32(reader[3].ToString()));
                         else
                             intUnitCAPercent.Add(0);
                         intUnitsKnowledgeLvls.Add(4);
                         Color backColor = Color.Green;
-                        if (intUnitCAPercent[intUnitCAPercent.Count - 1] >= 90 && (timeSinceLastCheck.Hours <= 1 || t >= 2) && (timeSinceLastCheck.Days <= 5 || t >= 3) && (timeSinceLastCheck.Days <= 25 || t >= 4) && (timeSinceLastCheck.Days <= 75 || t <= 3))
+                        if (intUnitCAPercent[intUnitCAPercent.Count - 1] >= 90 && (timeSinceLastCheck.Hours <= 1 || intTestCount >= 2) && (timeSinceLastCheck.Days <= 5 || intTestCount >= 3) && (timeSinceLastCheck.Days <= 25 || intTestCount >= 4) && (timeSinceLastCheck.Days <= 75 || intTestCount <= 3))
                         { }
                         else
                         {
                             backColor = Color.Yellow;
                             intUnitsKnowledgeLvls[intUnitsKnowledgeLvls.Count - 1] = 3;
                         }
-                        if (intUnitCAPercent[intUnitCAPercent.Count - 1] >= 80 && (timeSinceLastCheck.Hours <= 3 || t >= 2) && (timeSinceLastCheck.Days <= 6 || t >= 3) && (timeSinceLastCheck.Days <= 30 || t >= 4) && (timeSinceLastCheck.Days <= 90 || t <= 3))
+                        if (intUnitCAPercent[intUnitCAPercent.Count - 1] >= 80 && (timeSinceLastCheck.Hours <= 3 || intTestCount >= 2) && (timeSinceLastCheck.Days <= 6 || intTestCount >= 3) && (timeSinceLastCheck.Days <= 30 || intTestCount >= 4) && (timeSinceLastCheck.Days <= 90 || intTestCount <= 3))
                         { }
                         else
                         {
                             backColor = Color.Orange;
                             intUnitsKnowledgeLvls[intUnitsKnowledgeLvls.Count - 1] = 2;
                         }
-                        if (intUnitCAPercent[intUnitCAPercent.Count - 1] >= 70 && (timeSinceLastCheck.Days <= 0 || t >= 2) && (timeSinceLastCheck.Days <= 7 || t >= 3) && (timeSinceLastCheck.Days <= 35 || t >= 4) && (timeSinceLastCheck.Days <= 130 || t <= 3))
+                        if (intUnitCAPercent[intUnitCAPercent.Count - 1] >= 70 && (timeSinceLastCheck.Days <= 0 || intTestCount >= 2) && (timeSinceLastCheck.Days <= 7 || intTestCount >= 3) && (timeSinceLastCheck.Days <= 35 || intTestCount >= 4) && (timeSinceLastCheck.Days <= 130 || intTestCount <= 3))
                         { }
                         else
                         {
                             backColor = Color.OrangeRed;
                             intUnitsKnowledgeLvls[intUnitsKnowledgeLvls.Count - 1] = 1;
                         }
-                        if (intUnitCAPercent[intUnitCAPercent.Count - 1] >= 60 && (timeSinceLastCheck.Days <= 1 || t >= 2) && (timeSinceLastCheck.Days <= 10 || t >= 3) && (timeSinceLastCheck.Days <= 40 || t >= 4) && (timeSinceLastCheck.Days <= 170 || t <= 3))
+                        if (intUnitCAPercent[intUnitCAPercent.Count - 1] >= 60 && (timeSinceLastCheck.Days <= 1 || intTestCount >= 2) && (timeSinceLastCheck.Days <= 10 || intTestCount >= 3) && (timeSinceLastCheck.Days <= 40 || intTestCount >= 4) && (timeSinceLastCheck.Days <= 170 || intTestCount <= 3))
                         { }
                         else
                         {
@@ -441,15 +441,15 @@ namespace VocabularyGamer
                         LVUnits.Items[LVUnits.Items.Count - 1].BackColor = backColor;
                     }
                     reader.Close();
-                    command.CommandText = "UPDATE languages SET vocsCount=" + Convert.ToString(i) + " WHERE ID=" + Convert.ToString(intLngIDs[LBLanguages.SelectedIndex]);
+                    command.CommandText = "UPDATE languages SET vocsCount=" + Convert.ToString(intVocsCount) + " WHERE ID=" + Convert.ToString(intLngIDs[LBLanguages.SelectedIndex]);
                     command.ExecuteNonQuery();
-                    command.CommandText = "UPDATE languages SET correctAnswers=" + Convert.ToString(x) + " WHERE ID=" + Convert.ToString(intLngIDs[LBLanguages.SelectedIndex]);
+                    command.CommandText = "UPDATE languages SET correctAnswers=" + Convert.ToString(intCorrectAnswers) + " WHERE ID=" + Convert.ToString(intLngIDs[LBLanguages.SelectedIndex]);
                     command.ExecuteNonQuery();
                     command.Dispose();
                     reader.Dispose();
-                    LblLngVocsCount.Text = Strings.VocablesInLng + ": " + Convert.ToString(i);
-                    if (i > 0)
-                        LblLngCorrectAnswers.Text = Strings.CorrectAnswers + ": " + Convert.ToString(x) + " ≙ " + Convert.ToString((100 * x) / i) + "%";
+                    LblLngVocsCount.Text = Strings.VocablesInLng + ": " + Convert.ToString(intVocsCount);
+                    if (intVocsCount > 0)
+                        LblLngCorrectAnswers.Text = Strings.CorrectAnswers + ": " + Convert.ToString(intCorrectAnswers) + " ≙ " + Convert.ToString((100 * intCorrectAnswers) / intVocsCount) + "%";
                     else
                         LblLngCorrectAnswers.Text = Strings.CorrectAnswers + ": 0 ≙ 0%";
                 }

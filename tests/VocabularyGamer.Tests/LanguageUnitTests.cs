@@ -108,7 +108,7 @@ namespace VocabularyGamer.Tests
                 f.Get<ListBox>("LBLanguages").SelectedIndex = 0;
                 ListView units = f.Get<ListView>("LVUnits");
                 units.Items[0].Selected = true;
-                f.Call("LBUnits_SelectedIndexChanged");
+                f.Call("LVUnits_SelectedIndexChanged");
                 Assert.Equal("Vocables: 3", f.Text("LblUnitVocsCount"));
                 Assert.Equal("Correct solutions: 0 ≙ 0%", f.Text("LblUnitCorrectAnswers"));
                 Assert.StartsWith("Latest interrogation: " + DateTime.Now.ToString("yyyy-MM-dd"), f.Text("LblUnitDate"));
