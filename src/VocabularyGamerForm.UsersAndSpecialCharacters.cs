@@ -47,14 +47,14 @@ namespace VocabularyGamer
       {
         // Get user data for the selected user ID
         var cmd = new System.Data.SQLite.SQLiteCommand(connection);
-        cmd.CommandText = "SELECT * FROM users WHERE ID=" + Convert.ToInt32(intUserIDs[LBUsers.SelectedIndex]);
+        cmd.CommandText = "SELECT * FROM users WHERE ID=" + intUserIDs[LBUsers.SelectedIndex];
         var reader = cmd.ExecuteReader();
         reader.Read();
 
         if (TBPassword.Text == reader[5].ToString()) // check user ID and password
         {
           PnlMenu.Enabled = true;
-          intUserID = Convert.ToInt32(intUserIDs[LBUsers.SelectedIndex]);
+          intUserID = intUserIDs[LBUsers.SelectedIndex];
           TBPassword.Clear();
         }
         else
@@ -344,7 +344,7 @@ namespace VocabularyGamer
       try
       {
         // Get chars from DB
-        cmd.CommandText = string.Format("SELECT * FROM languages WHERE ID=" + Convert.ToString(intLngIDs[CBLanguages.SelectedIndex]));
+        cmd.CommandText = "SELECT * FROM languages WHERE ID=" + Convert.ToString(intLngIDs[CBLanguages.SelectedIndex]);
         var reader = cmd.ExecuteReader();
         CBSpecialCharactersW1.Items.Clear();
         string strSpecialChars = "";
@@ -372,7 +372,7 @@ namespace VocabularyGamer
       try
       {
         // Get chars from DB
-        cmd.CommandText = string.Format("SELECT * FROM languages WHERE ID=" + Convert.ToString(intLngIDs[CBLanguages.SelectedIndex]));
+        cmd.CommandText = "SELECT * FROM languages WHERE ID=" + Convert.ToString(intLngIDs[CBLanguages.SelectedIndex]);
         var reader = cmd.ExecuteReader();
         CBSpecialCharactersW2.Items.Clear();
         string strSpecialChars = "";
@@ -400,7 +400,7 @@ namespace VocabularyGamer
       try
       {
         // Get chars from DB
-        cmd.CommandText = string.Format("SELECT * FROM languages WHERE ID=" + Convert.ToString(intLngIDs[CBLanguages.SelectedIndex]));
+        cmd.CommandText = "SELECT * FROM languages WHERE ID=" + Convert.ToString(intLngIDs[CBLanguages.SelectedIndex]);
         var reader = cmd.ExecuteReader();
         CBSpecialCharactersW3.Items.Clear();
         string strSpecialChars = "";
@@ -428,7 +428,7 @@ namespace VocabularyGamer
       try
       {
         // Get chars from DB
-        cmd.CommandText = string.Format("SELECT * FROM languages WHERE ID=" + Convert.ToString(intLngIDs[CBLanguages.SelectedIndex]));
+        cmd.CommandText = "SELECT * FROM languages WHERE ID=" + Convert.ToString(intLngIDs[CBLanguages.SelectedIndex]);
         var reader = cmd.ExecuteReader();
         CBSpecialCharactersT1.Items.Clear();
         string strSpecialChars = "";
@@ -456,7 +456,7 @@ namespace VocabularyGamer
       try
       {
         // Get chars from DB
-        cmd.CommandText = string.Format("SELECT * FROM languages WHERE ID=" + Convert.ToString(intLngIDs[CBLanguages.SelectedIndex]));
+        cmd.CommandText = "SELECT * FROM languages WHERE ID=" + Convert.ToString(intLngIDs[CBLanguages.SelectedIndex]);
         var reader = cmd.ExecuteReader();
         CBSpecialCharactersT2.Items.Clear();
         string strSpecialChars = "";
@@ -484,7 +484,7 @@ namespace VocabularyGamer
       try
       {
         // Get chars from DB
-        cmd.CommandText = string.Format("SELECT * FROM languages WHERE ID=" + Convert.ToString(intLngIDs[CBLanguages.SelectedIndex]));
+        cmd.CommandText = "SELECT * FROM languages WHERE ID=" + Convert.ToString(intLngIDs[CBLanguages.SelectedIndex]);
         var reader = cmd.ExecuteReader();
         CBSpecialCharactersT3.Items.Clear();
         string strSpecialChars = "";
@@ -512,7 +512,7 @@ namespace VocabularyGamer
       try
       {
         // Get chars from DB
-        cmd.CommandText = string.Format("SELECT * FROM languages WHERE ID=" + Convert.ToString(intLngIDs[CBLanguages.SelectedIndex]));
+        cmd.CommandText = "SELECT * FROM languages WHERE ID=" + Convert.ToString(intLngIDs[CBLanguages.SelectedIndex]);
         var reader = cmd.ExecuteReader();
         CBSpecialCharactersH.Items.Clear();
         string strSpecialChars = "";
@@ -597,7 +597,7 @@ namespace VocabularyGamer
       try
       {
         // Get chars from DB
-        cmd.CommandText = string.Format("SELECT * FROM languages WHERE ID=" + Convert.ToString(intLngIDs[CBAskLngSelect.SelectedIndex]));
+        cmd.CommandText = "SELECT * FROM languages WHERE ID=" + Convert.ToString(intLngIDs[CBAskLngSelect.SelectedIndex]);
         var reader = cmd.ExecuteReader();
         CBSpCharsAskStandard.Items.Clear();
         string strSpecialChars = "";

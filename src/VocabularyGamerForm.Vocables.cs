@@ -387,8 +387,7 @@ namespace VocabularyGamer
 
         public string ApostropheCompatible(string strWithApostrophe)
         {
-            string strComp = strWithApostrophe.Replace("'", "''");
-            return strComp;
+            return strWithApostrophe.Replace("'", "''");
         }
 
         public bool SetupThePrinting()
@@ -428,8 +427,7 @@ namespace VocabularyGamer
 
         private void MyPrintDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
-            bool bolMorePages = MyDataGridViewPrinter.DrawDataGridView(e.Graphics);
-            if (bolMorePages == true) e.HasMorePages = true;
+            if (MyDataGridViewPrinter.DrawDataGridView(e.Graphics)) e.HasMorePages = true;
         }
 
         private void DgvVocables_SelectionChanged(object sender, EventArgs e)

@@ -466,8 +466,7 @@ namespace VocabularyGamer
 
       private void BtnUnitInsertSpecialCharacter_Click(object sender, EventArgs e)
       {
-         String clipTemp = Clipboard.GetText();
-         TBUnitNewSpecialCharacter.Text = clipTemp;
+         TBUnitNewSpecialCharacter.Text = Clipboard.GetText();
       }
 
       private void LBLanguages_SelectedIndexChanged(object sender, EventArgs e)
@@ -477,7 +476,7 @@ namespace VocabularyGamer
                 SQLiteCommand command = new SQLiteCommand(connection);
                 try
                 {
-                    command.CommandText = "SELECT * FROM languages WHERE ID = " + Convert.ToString(intLngIDs[LBLanguages.SelectedIndex] + " AND userID=" + Convert.ToString(intUserID));
+                    command.CommandText = "SELECT * FROM languages WHERE ID = " + Convert.ToString(intLngIDs[LBLanguages.SelectedIndex]) + " AND userID=" + Convert.ToString(intUserID);
                     SQLiteDataReader reader = command.ExecuteReader();
                     LBSpecialCharacters.Items.Clear();
                     String spec = "";
