@@ -491,12 +491,12 @@ namespace VocabularyGamer
                         {
                             cmd.CommandText = @"SELECT * FROM users WHERE ID=@id";
                             cmd.Parameters.AddWithValue("@id", intUserID);
-                            SQLiteDataReader sdr = cmd.ExecuteReader();
-                            sdr.Read();
+                            SQLiteDataReader reader = cmd.ExecuteReader();
+                            reader.Read();
 
-                            int intUserVocablePoints = Convert.ToInt32(sdr[4].ToString());
-                            sdr.Close();
-                            sdr.Dispose();
+                            int intUserVocablePoints = Convert.ToInt32(reader[4].ToString());
+                            reader.Close();
+                            reader.Dispose();
 
                             //If it's not adminmode, check to see if the user can afford it, and if so, buy it.
                             if (!(shop.groups[LVShopGroups.SelectedIndices[0]].Items[LVShopItems.SelectedIndices[0]].Price > intUserVocablePoints && !bolAdminMode))
