@@ -34,6 +34,7 @@ namespace VocabularyGamer
                 }
                 catch
                 {
+                    MessageBox.Show("Failed to read unit.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             else
@@ -153,7 +154,7 @@ namespace VocabularyGamer
 
         private void CBUnits_SelectedIndexChanged(object sender, EventArgs e)
         {
-            BtnLoadUnitEdit_Click(this, null);
+            if (CBUnits.SelectedIndex > -1) BtnLoadUnitEdit_Click(this, null);
         }
 
         private void BtnAddVocable_Click(object sender, EventArgs e)
@@ -172,6 +173,7 @@ namespace VocabularyGamer
                     catch
                     {
                         MessageBox.Show("Unable to add vocable.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
                     }
                     BtnLoadUnitEdit_Click(this, null);
                     this.TBWord.Clear();
@@ -209,29 +211,30 @@ namespace VocabularyGamer
                         switch (OFDImportUnit.FilterIndex)
 	                    {
 		                    case 1:
-                                StreamReader objReader = File.OpenText(OFDImportUnit.FileName);
-                                string sLine = objReader.ReadLine();
-                                while (sLine != null)
+                                using (StreamReader objReader = File.OpenText(OFDImportUnit.FileName))
                                 {
-                                    string[] values = sLine.Split('|');
-                                    if (values.Length == 7) 
+                                    string sLine = objReader.ReadLine();
+                                    while (sLine != null)
                                     {
-                                        CMD.CommandText = string.Format("INSERT INTO vocabularies (lng11,lng12,lng13,lng21,lng22,lng23,hint,unitID,correct,firstTimeCorrect) VALUES('{0}','{1}','{2}','{3}','{4}','{5}','{6}',{7},'{8}',{9})",
-                                            ApostropheCompatible(values[0]),
-                                            ApostropheCompatible(values[1]),
-                                            ApostropheCompatible(values[2]),
-                                            ApostropheCompatible(values[3]),
-                                            ApostropheCompatible(values[4]),
-                                            ApostropheCompatible(values[5]),
-                                            ApostropheCompatible(values[6]),
-                                            Convert.ToString(intUnitIDs[CBUnits.SelectedIndex]),
-                                            "False",
-                                            "0");
-                                        CMD.ExecuteNonQuery();
+                                        string[] values = sLine.Split('|');
+                                        if (values.Length == 7) 
+                                        {
+                                            CMD.CommandText = string.Format("INSERT INTO vocabularies (lng11,lng12,lng13,lng21,lng22,lng23,hint,unitID,correct,firstTimeCorrect) VALUES('{0}','{1}','{2}','{3}','{4}','{5}','{6}',{7},'{8}',{9})",
+                                                ApostropheCompatible(values[0]),
+                                                ApostropheCompatible(values[1]),
+                                                ApostropheCompatible(values[2]),
+                                                ApostropheCompatible(values[3]),
+                                                ApostropheCompatible(values[4]),
+                                                ApostropheCompatible(values[5]),
+                                                ApostropheCompatible(values[6]),
+                                                Convert.ToString(intUnitIDs[CBUnits.SelectedIndex]),
+                                                "False",
+                                                "0");
+                                            CMD.ExecuteNonQuery();
+                                        }
+                                        sLine = objReader.ReadLine();
                                     }
-                                    sLine = objReader.ReadLine();
                                 }
-                                objReader.Close();
                                 break;
 	                    }
                         CMD.Dispose();
@@ -258,25 +261,24 @@ namespace VocabularyGamer
                     {
                         SQLiteCommand CMD = new SQLiteCommand(connection);
                         CMD.CommandText = "SELECT * FROM vocabularies WHERE unitID=" + Convert.ToString(intUnitIDs[CBUnits.SelectedIndex]);
-                        SQLiteDataReader sqlReader = CMD.ExecuteReader();
-                        switch (SFDExportUnit.FilterIndex)
-                        {
-                            case 1:
-                                StreamWriter objWriter = File.CreateText(SFDExportUnit.FileName);
-                                while (sqlReader.Read())
-                                {
-                                    objWriter.WriteLine(string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}",
-                                        sqlReader[1].ToString(),
-                                        sqlReader[2].ToString(),
-                                        sqlReader[3].ToString(),
-                                        sqlReader[4].ToString(),
-                                        sqlReader[5].ToString(),
-                                        sqlReader[6].ToString(),
-                                        sqlReader[7].ToString()));
-                                }
-                                objWriter.Close();
-                                break;
-                        }
+                        using (SQLiteDataReader sqlReader = CMD.ExecuteReader())
+                            switch (SFDExportUnit.FilterIndex)
+                            {
+                                case 1:
+                                    using (StreamWriter objWriter = File.CreateText(SFDExportUnit.FileName))
+                                        while (sqlReader.Read())
+                                        {
+                                            objWriter.WriteLine(string.Format("{0}|{1}|{2}|{3}|{4}|{5}|{6}",
+                                                sqlReader[1].ToString(),
+                                                sqlReader[2].ToString(),
+                                                sqlReader[3].ToString(),
+                                                sqlReader[4].ToString(),
+                                                sqlReader[5].ToString(),
+                                                sqlReader[6].ToString(),
+                                                sqlReader[7].ToString()));
+                                        }
+                                    break;
+                            }
                         CMD.Dispose();
                     }
                     catch
@@ -318,9 +320,10 @@ namespace VocabularyGamer
         {
             if (bolEditingVocable)
             {
+                SQLiteTransaction transaction = connection.BeginTransaction(true);
+                SQLiteCommand CMD = new SQLiteCommand(connection);
                 try
                 {
-                    SQLiteCommand CMD = new SQLiteCommand(connection);
                     CMD.CommandText = "UPDATE vocabularies SET lng11='" + ApostropheCompatible(TBWord.Text) + "' WHERE ID=" + Convert.ToString(intEditVocIDs[DgvVocables.SelectedRows[0].Index]);
                     CMD.ExecuteNonQuery();
                     CMD.CommandText = "UPDATE vocabularies SET lng12='" + ApostropheCompatible(TBWordS1.Text) + "' WHERE ID=" + Convert.ToString(intEditVocIDs[DgvVocables.SelectedRows[0].Index]);
@@ -335,6 +338,7 @@ namespace VocabularyGamer
                     CMD.ExecuteNonQuery();
                     CMD.CommandText = "UPDATE vocabularies SET hint='" + ApostropheCompatible(TBHint.Text) + "' WHERE ID=" + Convert.ToString(intEditVocIDs[DgvVocables.SelectedRows[0].Index]);
                     CMD.ExecuteNonQuery();
+                    transaction.Commit();
                     CMD.Dispose();
                     bolEditingVocable = false;
                     BtnEditVocable.Text = Strings.EditSel;
@@ -348,6 +352,9 @@ namespace VocabularyGamer
                 }
                 catch
                 {
+                    CMD.Dispose();
+                    transaction.Rollback();
+                    MessageBox.Show("Unable to update vocable.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 BtnLoadUnitEdit_Click(this, null);
             }
@@ -374,6 +381,8 @@ namespace VocabularyGamer
                 }
                 catch
                 {
+                    MessageBox.Show("Unable to load vocable.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
                 bolEditingVocable = true;
                 BtnEditVocable.Text = Strings.UpdateSel;
@@ -469,8 +478,8 @@ namespace VocabularyGamer
             if (LVUnits.SelectedIndices.Count > 0 && LVUnits.SelectedIndices[0] == e.Index)
             {
                 brush = Brushes.Gray;
-                Pen p = new Pen(brush);
-                e.Graphics.DrawRectangle(p, e.Bounds.Left, e.Bounds.Top, e.Bounds.Width, e.Bounds.Height);
+                using (Pen p = new Pen(brush))
+                    e.Graphics.DrawRectangle(p, e.Bounds.Left, e.Bounds.Top, e.Bounds.Width, e.Bounds.Height);
                 e.Graphics.FillRectangle(brush, e.Bounds.Left + e.Bounds.Width - 5, e.Bounds.Top, e.Bounds.Width, e.Bounds.Height);
             }
         }

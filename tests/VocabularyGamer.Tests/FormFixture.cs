@@ -170,6 +170,17 @@ namespace VocabularyGamer.Tests
             }
         }
 
+        /// <summary> Another program holds the database locked until the result is disposed; the form waits 1 s for it. </summary>
+        public System.Data.SQLite.SQLiteConnection Lock()
+        {
+            Form.connection.DefaultTimeout = 1;
+            System.Data.SQLite.SQLiteConnection other = new System.Data.SQLite.SQLiteConnection("Data Source=vocs.dat");
+            other.Open();
+            using (System.Data.SQLite.SQLiteCommand begin = new System.Data.SQLite.SQLiteCommand("BEGIN EXCLUSIVE", other))
+                begin.ExecuteNonQuery();
+            return other;
+        }
+
         public int Count(string sql)
         {
             return System.Convert.ToInt32(Scalar(sql));

@@ -20,6 +20,12 @@ namespace VocabularyGamer.Tests
                 f.LoadUnit(0, 0);
                 Assert.Equal(2, f.Get<DataGridView>("DgvVocables").Rows.Count);
                 Assert.Equal("Vocables in unit: 2", f.Text("LblUnitEditVocsCount"));
+                f.Get<RadioButton>("RBLngsUnits").Checked = true;
+                f.Get<TextBox>("TBNewLng").Text = "German";
+                f.Call("BtnLngAdd_Click");
+                f.Get<RadioButton>("RBNewVocs").Checked = true;
+                f.LoadUnit(0, 0);
+                Assert.Empty(FormFixture.Answer(DialogResult.OK, () => f.Get<ComboBox>("CBLanguages").SelectedIndex = 1));
                 f.Call("CBLanguages_DropDown");
                 Assert.Equal(new[] { "Select language Unit first!" }, FormFixture.Answer(DialogResult.OK, () => f.Call("BtnLoadUnitEdit_Click")));
             }
@@ -45,6 +51,16 @@ namespace VocabularyGamer.Tests
                 DataGridViewRow row = f.Get<DataGridView>("DgvVocables").Rows[0];
                 Assert.Equal(new object[] { "chat", "matou", "", "cat", "", "", "miaow" }, row.Cells.Cast<DataGridViewCell>().Select(c => c.Value));
                 Assert.Equal("", f.Text("TBWord"));
+
+                f.Get<RadioButton>("RBLngsUnits").Checked = true;
+                f.Get<TextBox>("TBNewLng").Text = "German";
+                f.Call("BtnLngAdd_Click");
+                f.Get<ListBox>("LBLanguages").SelectedIndex = 1;
+                f.Get<RadioButton>("RBNewVocs").Checked = true;
+                f.Get<TextBox>("TBWord").Text = "chien";
+                f.Get<TextBox>("TBTranslation").Text = "dog";
+                Assert.Equal(new[] { "Unable to add vocable." }, FormFixture.Answer(DialogResult.OK, () => f.Call("BtnAddVocable_Click")));
+                Assert.Equal("chien", f.Text("TBWord"));
             }
         }
 
@@ -56,6 +72,9 @@ namespace VocabularyGamer.Tests
                 f.LogIn("alice", "pw");
                 f.Unit("French", "Unit 1", "chat|cat", "chien|dog");
                 DataGridView grid = f.Get<DataGridView>("DgvVocables");
+                grid.ClearSelection();
+                Assert.Equal(new[] { "Unable to load vocable." }, FormFixture.Answer(DialogResult.OK, () => f.Call("BtnEditVocable_Click")));
+                Assert.Equal("Edit sel.", f.Text("BtnEditVocable"));
                 grid.Rows[1].Selected = true;
                 f.Call("BtnEditVocable_Click");
                 Assert.Equal("chien", f.Text("TBWord"));
@@ -63,6 +82,13 @@ namespace VocabularyGamer.Tests
                 f.Call("BtnEditVocable_Click");
                 Assert.Equal("hound", grid.Rows[1].Cells[3].Value);
                 Assert.Equal(1, f.Count("SELECT COUNT(*) FROM vocabularies WHERE lng21='hound'"));
+
+                grid.Rows[0].Selected = true;
+                f.Call("BtnEditVocable_Click");
+                f.Get<TextBox>("TBTranslation").Text = "kitten";
+                using (f.Lock())
+                    Assert.Contains("Unable to update vocable.", FormFixture.Answer(DialogResult.OK, () => f.Call("BtnEditVocable_Click")));
+                Assert.Equal("kitten", f.Text("TBTranslation"));
             }
         }
 
