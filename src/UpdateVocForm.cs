@@ -36,6 +36,8 @@ namespace VocabularyGamer
             }
             catch
             {
+                MessageBox.Show("Unable to load vocable.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                btnOK.Enabled = false;
             }
         }
         
@@ -57,10 +59,11 @@ namespace VocabularyGamer
         /// <param name="e"></param>
         private void btnOK_Click(object sender, EventArgs e)
         {
+            System.Data.SQLite.SQLiteTransaction transaction = mainForm.connection.BeginTransaction(true);
+            System.Data.SQLite.SQLiteCommand command = new System.Data.SQLite.SQLiteCommand(mainForm.connection);
             try
             {
                 // update DB
-                System.Data.SQLite.SQLiteCommand command = new System.Data.SQLite.SQLiteCommand(mainForm.connection);
                 command.Parameters.AddWithValue("@ID", mainForm.currentVocable.intID);
                 command.Parameters.AddWithValue("@value", "");
 
@@ -85,6 +88,7 @@ namespace VocabularyGamer
                 command.CommandText = "UPDATE vocabularies SET hint=@value WHERE ID=@ID";
                 command.Parameters["@value"].Value = TBHint.Text;
                 command.ExecuteNonQuery();
+                transaction.Commit();
 
                 command.Dispose();
 
@@ -99,6 +103,10 @@ namespace VocabularyGamer
             }
             catch
             {
+                command.Dispose();
+                transaction.Rollback();
+                MessageBox.Show("Unable to update vocable.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
 
             // return

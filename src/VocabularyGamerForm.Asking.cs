@@ -34,7 +34,7 @@ namespace VocabularyGamer {
                 LblAskInfo.Text = String.Format(Strings.VocableProgress, (currentUnit.intCurrentVocID + 1), currentUnit.intVocIDs.Count);
                 currentVocable = new Vocable(connection, currentUnit.intVocIDs[currentUnit.intCurrentVocID], currentUnit.bolDirectionLng1Lng2);
                 if(RBMethodMultipleChoice.Checked) {
-                    if(currentVocable.strWordS2 != "") currentVocable.intAsked = random.Next(3);
+                    if(currentVocable.strWordS2 != "") currentVocable.intAsked = currentVocable.strWordS1 != "" ? random.Next(3) : random.Next(2) * 2;
                     else if(currentVocable.strWordS1 != "") currentVocable.intAsked = random.Next(2);
                     else currentVocable.intAsked = 0;
                     if(CBHideSynonyms.Checked) {
@@ -66,13 +66,13 @@ namespace VocabularyGamer {
                     voc1 = new Vocable(connection, intRandomVocID1, currentUnit.bolDirectionLng1Lng2);
                     voc2 = new Vocable(connection, intRandomVocID2, currentUnit.bolDirectionLng1Lng2);
                     if(CBHideSynonyms.Checked) {
-                        if(currentVocable.strTranslationS2 != "") intCheckSyns1 = random.Next(3);
+                        if(currentVocable.strTranslationS2 != "") intCheckSyns1 = currentVocable.strTranslationS1 != "" ? random.Next(3) : random.Next(2) * 2;
                         else if(currentVocable.strTranslationS1 != "") intCheckSyns1 = random.Next(2);
                         else intCheckSyns1 = 0;
-                        if(voc1.strTranslationS2 != "") intCheckSyns2 = random.Next(3);
+                        if(voc1.strTranslationS2 != "") intCheckSyns2 = voc1.strTranslationS1 != "" ? random.Next(3) : random.Next(2) * 2;
                         else if(voc1.strTranslationS1 != "") intCheckSyns2 = random.Next(2);
                         else intCheckSyns2 = 0;
-                        if(voc2.strTranslationS2 != "") intCheckSyns3 = random.Next(3);
+                        if(voc2.strTranslationS2 != "") intCheckSyns3 = voc2.strTranslationS1 != "" ? random.Next(3) : random.Next(2) * 2;
                         else if(voc2.strTranslationS1 != "") intCheckSyns3 = random.Next(2);
                         else intCheckSyns3 = 0;
                     }
@@ -233,7 +233,7 @@ namespace VocabularyGamer {
                     btnCorrectAnyway.Hide();
                 }
                 else if(RBMethodStandard.Checked) {
-                    if(currentVocable.strWordS2 != "") currentVocable.intAsked = random.Next(3);
+                    if(currentVocable.strWordS2 != "") currentVocable.intAsked = currentVocable.strWordS1 != "" ? random.Next(3) : random.Next(2) * 2;
                     else
                         if(currentVocable.strWordS1 != "") currentVocable.intAsked = random.Next(2);
                     else currentVocable.intAsked = 0;

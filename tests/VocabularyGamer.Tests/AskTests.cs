@@ -118,6 +118,15 @@ namespace VocabularyGamer.Tests
                 f.Call("BtnStartAsking_Click");
                 Start(f, true, false, true);
                 Assert.Matches(@"^\w[12]?$", f.Text("LblStandardVoc"));
+
+                f.Scalar("UPDATE vocabularies SET lng12='', lng23=lng22, lng22=''");
+                for (int i = 0; i < 10; i++)
+                {
+                    f.Call("BtnStartAsking_Click");
+                    Start(f, i % 2 == 0, false, true);
+                    string[] labels = i % 2 == 0 ? new[] { "LblStandardVoc" } : new[] { "LblMCVoc", "RBMCAnsw1", "RBMCAnsw2", "RBMCAnsw3" };
+                    Assert.DoesNotContain("", labels.Select(f.Text));
+                }
             }
         }
 
@@ -227,9 +236,18 @@ namespace VocabularyGamer.Tests
                 FormFixture.Answer(DialogResult.Yes, () => f.Call("btnUpdateOriginal_Click"));
                 update = Application.OpenForms.OfType<UpdateVocForm>().Single();
                 update.Controls["TBWord"].Text = "changed";
+                using (f.Lock())
+                    Assert.Equal(new[] { "Unable to update vocable." }, FormFixture.Answer(DialogResult.OK, ((Button)update.Controls["btnOK"]).PerformClick));
+                Assert.Equal("changed", update.Controls["TBWord"].Text);
                 ((Button)update.Controls["btnCancel"]).PerformClick();
                 Assert.True(f.Form.Enabled);
                 Assert.Equal(0, f.Count("SELECT COUNT(*) FROM vocabularies WHERE lng11='changed'"));
+
+                using (f.Lock())
+                    Assert.Contains("Unable to load vocable.", FormFixture.Answer(DialogResult.Yes, () => f.Call("btnUpdateOriginal_Click")));
+                update = Application.OpenForms.OfType<UpdateVocForm>().Single();
+                Assert.False(update.Controls["btnOK"].Enabled);
+                ((Button)update.Controls["btnCancel"]).PerformClick();
             }
         }
 
