@@ -217,6 +217,8 @@ namespace VocabularyGamer {
 
     private bool bolSelectionOK;
 
+    private string url = "http://www.project-site.example";
+
     private IContainer components;
 
     protected override void Dispose(bool disposing) {

@@ -24,7 +24,7 @@ namespace VocabularyGamer
             int money = Convert.ToInt32(reader[4].ToString());
             reader.Close();reader.Dispose();
 
-            if (money > shop.groups[LVShopGroups.SelectedIndices[0]].Items[LVShopItems.SelectedIndices[0]].Price || bolAdminMode)
+            if (money >= shop.groups[LVShopGroups.SelectedIndices[0]].Items[LVShopItems.SelectedIndices[0]].Price || bolAdminMode)
             {
                 //insert new house and save name
                 command.CommandText = "INSERT INTO houses (userID,name) VALUES (@userID,@name)";
@@ -241,7 +241,7 @@ namespace VocabularyGamer
         private void BtnCheckUpdate_Click(object sender, EventArgs e)
         {
             Version newVersion = null;
-            String url = "http://www.project-site.example";
+            url = "http://www.project-site.example";
             XmlTextReader reader = null;
             try
             {
@@ -281,6 +281,9 @@ namespace VocabularyGamer
             }
             catch (Exception)
             {
+                LblUpdateInformation.Text = "";
+                MessageBox.Show("Unable to check for update.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             finally
             {
@@ -302,7 +305,7 @@ namespace VocabularyGamer
         }
         private void LblUpdateInformation_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.project-site.example");
+            System.Diagnostics.Process.Start(url);
         }
     }
 }

@@ -79,14 +79,14 @@ namespace VocabularyGamer.Tests
         [Fact]
         public void BuyAHouse()
         {
-            using (FormFixture f = Prepare(1000))
+            using (FormFixture f = Prepare(300))
             {
                 Choose(f, Houses, 0);
                 Assert.True(Field(f, 3, 4).WallX);
                 f.Get<TextBox>("TBNewHouseName").Text = "My/Ho:me*?";
                 Assert.Equal("MyHome", f.Text("TBNewHouseName"));
-                f.Call("BtnBuyHouse_Click");
-                Assert.Equal(700, Points(f));
+                Assert.Empty(FormFixture.Answer(DialogResult.OK, () => f.Call("BtnBuyHouse_Click")));
+                Assert.Equal(0, Points(f));
                 Assert.True(File.Exists("Data/Houses/MyHome.house"));
                 f.Call("BtnRefreshMyHouses_Click");
                 Assert.Equal(new[] { "MyHome" }, f.Get<ListView>("LVMyHouses").Items.Cast<ListViewItem>().Select(i => i.Text));

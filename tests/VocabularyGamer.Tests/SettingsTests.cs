@@ -68,7 +68,7 @@ namespace VocabularyGamer.Tests
             int port = ((IPEndPoint)free.LocalEndpoint).Port;
             free.Stop();
             string xml = Path.GetTempFileName();
-            File.WriteAllText(xml, "<VocabularyGamer><version>99.0.0.0</version><url>http://localhost/</url></VocabularyGamer>");
+            File.WriteAllText(xml, "<VocabularyGamer><version>99.0.0.0</version><url>http://download.project-site.example</url></VocabularyGamer>");
             string server = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/update_server.py"));
             Process process = Process.Start(new ProcessStartInfo("python3", server + " " + port + " " + xml) { UseShellExecute = false, RedirectStandardOutput = true });
             IWebProxy proxy = WebRequest.DefaultWebProxy;
@@ -82,18 +82,22 @@ namespace VocabularyGamer.Tests
                     f.Call("BtnCheckUpdate_Click");
                     Assert.Equal(Strings.UpdateAvailable, information.Text);
                     Assert.Equal(Color.Red, information.ForeColor);
-                    File.WriteAllText(xml, "<VocabularyGamer><version>0.9.0.0</version><url>http://localhost/</url></VocabularyGamer>");
+                    File.WriteAllText(xml, "<VocabularyGamer><version>0.9.0.0</version><url>http://download.project-site.example</url></VocabularyGamer>");
                     f.Call("BtnCheckUpdate_Click");
                     Assert.Equal("No update available!", information.Text);
                     Assert.Equal(Color.Green, information.ForeColor);
+                    // only the address named in the XML has a browser stand-in on PATH
+                    string browser = Path.Combine(f.Folder, "bin", "http:");
+                    Directory.CreateDirectory(browser);
+                    Process.Start("ln", "-s " + Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/bin/http:/www.project-site.example")) + " " + browser + "/download.project-site.example").WaitForExit();
                     string path = Environment.GetEnvironmentVariable("PATH");
-                    Environment.SetEnvironmentVariable("PATH", Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/bin")) + ":" + path);
+                    Environment.SetEnvironmentVariable("PATH", Path.Combine(f.Folder, "bin") + ":" + path);
                     try { f.Call("LblUpdateInformation_Click"); }
                     finally { Environment.SetEnvironmentVariable("PATH", path); }
                     process.Kill();
                     process.WaitForExit();
-                    f.Call("BtnCheckUpdate_Click");
-                    Assert.Equal("No update available!", information.Text);
+                    Assert.Equal(new[] { "Unable to check for update." }, FormFixture.Answer(DialogResult.OK, () => f.Call("BtnCheckUpdate_Click")));
+                    Assert.Equal("", information.Text);
                 }
             }
             finally
