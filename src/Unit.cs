@@ -25,12 +25,12 @@ namespace VocabularyGamer
             intVocsCount = 0;
             intTestsCount = 0;
             dtWhenAsked = DateTime.Now;
+            SQLiteCommand command = new SQLiteCommand(connection);
+            SQLiteDataReader reader = null;
             try
             {     
                     int VocID;
-                    SQLiteCommand command = new SQLiteCommand(connection);
                     command.Parameters.AddWithValue("@unitID", UnitID);
-                    SQLiteDataReader reader;
                     if (onlyIncorrect == true)
                     {
                         command.CommandText = "SELECT * FROM vocabularies WHERE unitID=@unitID AND correct='False' ORDER BY RANDOM()";
@@ -67,6 +67,8 @@ namespace VocabularyGamer
             }
             catch
             {
+                if (reader != null) reader.Close();
+                command.Dispose();
                 MessageBox.Show("Failed to load unit.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

@@ -312,6 +312,7 @@ namespace VocabularyGamer
             }
             else
             {
+              reader.Close();
               MessageBox.Show(Strings.WrongOldPW, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
@@ -648,8 +649,8 @@ namespace VocabularyGamer
       {
         if (e.Value != null)
         {
-          StringFormat sf = new StringFormat();
-          e.Graphics.DrawString((string)e.Value, e.CellStyle.Font, Brushes.Black, cell, sf);
+          using (StringFormat sf = new StringFormat())
+            e.Graphics.DrawString((string)e.Value, e.CellStyle.Font, Brushes.Black, cell, sf);
         }
 
         e.Handled = true;

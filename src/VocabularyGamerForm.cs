@@ -606,7 +606,11 @@ namespace VocabularyGamer
                     command.ExecuteNonQuery();
                     command.Dispose();
                 }
-                catch { }
+                catch
+                {
+                    MessageBox.Show("Unable to add unit.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 BtnUnitsRefresh_Click(this, null);
                 TBNewUnit.Clear();
             }

@@ -94,6 +94,9 @@ namespace VocabularyGamer.Tests
                 f.Get<ListBox>("LBLanguages").SelectedIndex = 0;
                 f.Call("BtnNewUnit_Click");
                 Assert.Equal(new[] { "Unit 1" }, f.Get<ListView>("LVUnits").Items.Cast<ListViewItem>().Select(i => i.Text));
+                f.Get<TextBox>("TBNewUnit").Text = "Unit 1";
+                Assert.Equal(new[] { "Unable to add unit." }, FormFixture.Answer(DialogResult.OK, () => f.Call("BtnNewUnit_Click")));
+                Assert.Equal("Unit 1", f.Text("TBNewUnit"));
             }
         }
 

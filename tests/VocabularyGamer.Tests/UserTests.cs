@@ -65,6 +65,12 @@ namespace VocabularyGamer.Tests
                 f.Get<TextBox>("TBEditPWOld").Text = "wrong";
                 Assert.Equal(new[] { "Wrong old password" }, FormFixture.Answer(DialogResult.OK, () => f.Call("BtnEditUserOK_Click")));
                 Assert.Equal(1, f.Count("SELECT COUNT(*) FROM users WHERE name='alice' AND password='secret'"));
+                using (System.Data.SQLite.SQLiteConnection second = new System.Data.SQLite.SQLiteConnection("Data Source=vocs.dat;Default Timeout=0"))
+                {
+                    second.Open();
+                    using (System.Data.SQLite.SQLiteCommand update = new System.Data.SQLite.SQLiteCommand("UPDATE users SET vocsCount=0", second))
+                        update.ExecuteNonQuery();
+                }
                 f.Call("BtnEditUser_Click");
                 f.Get<TextBox>("TBEditUsername").Text = "bob";
                 f.Get<TextBox>("TBEditPWNew").Text = "new";
