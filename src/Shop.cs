@@ -24,7 +24,7 @@ namespace VocabularyGamer
             }
             XmlDocument xmlDocument = new XmlDocument();
             xmlDocument.XmlResolver = null;
-            xmlDocument.Load(fileHandle);
+            using (fileHandle) xmlDocument.Load(fileHandle);
 
             XmlNodeList nodeListGroups = xmlDocument.GetElementsByTagName("Groups");
             for (int i = 0; i < nodeListGroups[0].ChildNodes.Count; i++)
@@ -45,7 +45,7 @@ namespace VocabularyGamer
             FileStream fileHandle = new FileStream("ShopItems" + lang + ".xml", FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             XmlDocument xmlDocument = new XmlDocument();
             xmlDocument.XmlResolver = null;
-            xmlDocument.Load(fileHandle);
+            using (fileHandle) xmlDocument.Load(fileHandle);
 
             XmlNodeList nodeListGroups = xmlDocument.GetElementsByTagName(newName);
             for (int i = 0; i < nodeListGroups[0].ChildNodes.Count; i++)

@@ -37,9 +37,10 @@ namespace VocabularyGamer
                         }
                         Bitmap bm = new Bitmap(32, 32, shop.groups[LVShopGroups.SelectedIndices[0]].ItemImages[j].PixelFormat);
                         Graphics gr = Graphics.FromImage(bm);
-                        gr.FillRectangle(new SolidBrush(LVShopItems.BackColor), 0, 0, 32, 32);
+                        using (SolidBrush brush = new SolidBrush(LVShopItems.BackColor)) gr.FillRectangle(brush, 0, 0, 32, 32);
                         gr.DrawImage(shop.groups[LVShopGroups.SelectedIndices[0]].ItemImages[j], 0, 0, width, height);
-                        gr.DrawRectangle(new Pen(Brushes.Gray), 0, 0, 31, 31);
+                        gr.DrawRectangle(Pens.Gray, 0, 0, 31, 31);
+                        gr.Dispose();
                         il.Images.Add(bm);
                     }
                     LVShopItems.LargeImageList = il;
@@ -109,6 +110,7 @@ namespace VocabularyGamer
                         {
                             img = new Bitmap(shop.groups[2].ItemImages[currentHouse.HouseFields[i, j].FloorIndex]);
                             e.Graphics.DrawImage(img, i * 25, j * 25);
+                            img.Dispose();
                         }
                 Pen pen = new Pen(Brushes.Black, 2);
                 Pen errorPen = new Pen(Brushes.Red, 1);
@@ -131,6 +133,7 @@ namespace VocabularyGamer
                                     break;
                             }
                             e.Graphics.DrawImage(img, i * 25, j * 25);
+                            img.Dispose();
                         }
 
 
@@ -179,6 +182,7 @@ namespace VocabularyGamer
                                 }
                             }
                             e.Graphics.DrawImageUnscaled(img, ptHousePos.X * 25, ptHousePos.Y * 25);
+                            img.Dispose();
                         }
                         else
                             if (LVShopGroups.SelectedIndices[0] == 1)
@@ -344,6 +348,8 @@ namespace VocabularyGamer
                                         e.Graphics.DrawRectangle(errorPen, ptHousePos.X * 25, ptHousePos.Y * 25, 24, 24);
                                     }
                     }
+                pen.Dispose();
+                errorPen.Dispose();
                 base.OnPaint(e);
             }
         }
@@ -359,7 +365,8 @@ namespace VocabularyGamer
             {
                 try
                 {
-                    currentHouse.BackgroundImg = new Bitmap(Image.FromFile(OfdLoadImage.FileName), 475, 475);
+                    using (Image image = Image.FromFile(OfdLoadImage.FileName))
+                        currentHouse.BackgroundImg = new Bitmap(image, 475, 475);
                     PbHouse.Invalidate();
                 }
                 catch
